@@ -2,13 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using SSTools;
-using SSTable;
-using SSQuery;
 
 using Microsoft.Win32;
 using System.Data.SqlClient;
 
-using Microsoft.Office.Core;
 
 
 namespace BeldaZa

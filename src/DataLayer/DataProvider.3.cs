@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using SSTrans;
 using System.Security.Cryptography;
 using System.Data.OleDb;
 using System.Globalization;

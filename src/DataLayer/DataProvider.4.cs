@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.Windows.Forms;
 using BeldaZa.BusinessLayer;
+using DataObject = BeldaZa.BusinessLayer.DataObject;
 
 namespace BeldaZa.DataLayer
 {

@@ -3,8 +3,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using BeldaZa.DataLayer;
 using BeldaZa.BusinessLayer;
-using BeldaZa.DALExceptionHandling;
-using BeldaZa.UserInterfaceLayer;
+using DataObject = BeldaZa.BusinessLayer.DataObject;
 
 namespace BeldaZa.DataLayer
 {

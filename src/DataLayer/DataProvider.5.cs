@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using DataObject = BeldaZa.BusinessLayer.DataObject;
+
+namespace BeldaZa.DataLayer
+{
+    partial class DataProvider
+    {
+        /// <summary>
+        /// Runs one statement on the company's database file.
+        /// </summary>
+        public static void MyQuery_ExecuteNonQuery(string SQL)
+        {
+            using (OleDbConnection conn = new Connection().SetMSAccessDataConnection())
+            {
+                OleDbCommand cmd = new OleDbCommand(SQL, conn);
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static DataSet MyQuery_Execute_With_DataSet(string SQL)
+        {
+            return Fill_DataSet(new Connection().SetMSAccessDataConnection(), SQL);
+        }
+
+        public static DataTable MyQuery_Execute_With_DataTable(string SQL)
+        {
+            return MyQuery_Execute_With_DataSet(SQL).Tables[0];
+        }
+
+        /// <summary>
+        /// Rows from the master file (TELNOLOR) that lists every company.
+        /// </summary>
+        public static DataSet MyQuery_Execute_With_DataSet_From_MasterDBF(string SQL)
+        {
+            return Fill_DataSet(new Connection().SetMSAccessMasterDataConnection(), SQL);
+        }
+
+        /// <summary>
+        /// Rows of a query whose values are bound to its ? marks in order.
+        /// </summary>
+        private static DataSet Fill_DataSet(OleDbConnection conn, string SQL, params object[] values)
+        {
+            using (conn)
+            {
+                OleDbCommand cmd = new OleDbCommand(SQL, conn);
+                foreach (object value in values)
+                    cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
+                DataSet dataSet = new DataSet();
+                new OleDbDataAdapter(cmd).Fill(dataSet);
+                return dataSet;
+            }
+        }
+
+        /// <summary>
+        /// Runs StringQueries1 in order as one transaction on the company's file. Returns "" when
+        /// all of them ran, else the error text after the transaction is rolled back.
+        /// </summary>
+        public static string Complete_Entry_Execute_with_StringReturn(DataObject OBJ)
+        {
+            using (OleDbConnection conn = new Connection().SetMSAccessDataConnection())
+            {
+                conn.Open();
+                OleDbTransaction transaction = conn.BeginTransaction();
+                try
+                {
+                    foreach (string SQL in OBJ.StringQueries1)
+                        new OleDbCommand(SQL, conn, transaction).ExecuteNonQuery();
+                    transaction.Commit();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    transaction.Rollback();
+                    return ex.Message;
+                }
+            }
+        }
+    }
+}
