@@ -170,9 +170,9 @@ namespace BeldaZa
                 xlWorkBook.Close(Missing.Value, Missing.Value, Missing.Value);
                 xlApp.Quit();
 
-               System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
-               System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
-               System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+               if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+               if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+               if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
 
                 Cursor = Cursors.Default;
 

@@ -33,7 +33,7 @@ namespace BeldaZa
             SoftHR_MDIParent.SA_Company_FileNo = settings["CompanyFileNo"];
             SoftHR_MDIParent.SA_Company_ProfileID = settings["ProfileID"];
             SoftHR_MDIParent.Supporting_0002_DataBaseLAN_IP = settings["LAN_IP"];
-            SoftHR_MDIParent.SA_User_Code = settings["UserCode"];
+            SoftHR_MDIParent.SA_User_Code = Convert.ToInt32(settings["UserCode"]);
             Soft_SecurityChecking.SET_Company_DataBaseFile_1(settings["DataBaseType"]);
             Soft_SecurityChecking.SET_Company_DataBaseFile_2(settings["DataBaseType"]);
 
