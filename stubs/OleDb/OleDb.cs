@@ -3,6 +3,7 @@
 // Mono.Data.Sqlite: a connection opens the file named by the connection string's Data Source, and a
 // command rewrites the Access constructs that SQLite reads otherwise (JetSql) just before it runs.
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -88,11 +89,48 @@ namespace System.Data.OleDb
         private readonly OleDbCommand selectCommand;
         public OleDbDataAdapter(OleDbCommand selectCommand) { this.selectCommand = selectCommand; }
 
+        /// <summary>
+        /// Fills a table "Table" with the rows. Mono.Data.Sqlite types a computed column (a Sum, a
+        /// subquery) from its first row, so a later 1250.5 under a first 1000 would be cut to an
+        /// integer, and under a first Null stay untyped: each column is typed from all its values
+        /// instead (numbers of mixed types as decimal, as NUMERIC columns read).
+        /// </summary>
         public int Fill(DataSet dataSet)
         {
             using (SqliteCommand command = selectCommand.ToSqlite())
-            using (SqliteDataAdapter adapter = new SqliteDataAdapter(command))
-                return adapter.Fill(dataSet);
+            {
+                // As a data adapter does, a closed connection is opened for the fill and closed after.
+                bool closed = command.Connection.State == ConnectionState.Closed;
+                if (closed) command.Connection.Open();
+                using (SqliteDataReader reader = command.ExecuteReader(closed ? CommandBehavior.CloseConnection : CommandBehavior.Default))
+                    return Fill(dataSet, reader);
+            }
+        }
+
+        private static int Fill(DataSet dataSet, SqliteDataReader reader)
+        {
+            Type[] types = new Type[reader.FieldCount];
+            for (int i = 0; i < types.Length; i++) types[i] = reader.GetFieldType(i);
+            Collections.Generic.List<object[]> rows = new Collections.Generic.List<object[]>();
+            while (reader.Read())
+            {
+                object[] row = new object[types.Length];
+                reader.GetValues(row);
+                rows.Add(row);
+            }
+            DataTable table = dataSet.Tables.Add("Table");
+            for (int i = 0; i < types.Length; i++)
+            {
+                Type[] found = rows.Where(r => !(r[i] is DBNull)).Select(r => r[i].GetType()).Distinct().ToArray();
+                if (found.Length == 1) types[i] = found[0];
+                else if (found.Length > 1)
+                    types[i] = found.All(t => t == typeof(long) || t == typeof(double) || t == typeof(decimal)) ? typeof(decimal) : typeof(object);
+                string name = reader.GetName(i);
+                for (int n = 1; table.Columns.Contains(name); n++) name = reader.GetName(i) + n;
+                table.Columns.Add(name, types[i]);
+            }
+            foreach (object[] row in rows) table.Rows.Add(row);
+            return rows.Count;
         }
     }
 
