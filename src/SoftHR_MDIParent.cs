@@ -219,6 +219,7 @@ namespace BeldaZa
             MenuStrip menuStrip = new MenuStrip();
             ToolStripMenuItem menuScreens = new ToolStripMenuItem("&Screens");
             menuStrip.Items.Add(menuScreens);
+            menuScreens.DropDownItems.Add("Employee's Register", null, delegate { Show_Child(new employee_info_Register()); });
             this.MainMenuStrip = menuStrip;
             this.Controls.Add(menuStrip);
             this.IsMdiContainer = true;
