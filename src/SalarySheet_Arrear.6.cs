@@ -222,10 +222,11 @@ namespace BeldaZa
                         // but its value never changes.
                         DO_NewSave_SSA.DO_SSA_Use_Month = "25/" + dtPicker1.Value.ToString("MM") + "/" +
                             dtPicker1.Value.ToString("yyyy");
-                        // The for month comes from cell 3 (month, padded to two digits) and cell 4
-                        // (year). For example, 7 in cell 3 gives "25/07/" followed by the year. A
-                        // non-integer in either cell throws, and the row is counted in J.
-                        DO_NewSave_SSA.DO_SSA_For_Month = "25/" + System.Convert.ToInt32(RowSSA.Cells[3].Value.ToString()).ToString("00") +
+                        // The for month comes from cell 3 (the month's name, as its number padded
+                        // to two digits) and cell 4 (year). For example, July in cell 3 gives
+                        // "25/07/" followed by the year. A non-integer year throws, and the row is
+                        // counted in J.
+                        DO_NewSave_SSA.DO_SSA_For_Month = "25/" + Get_DayOfMonth(RowSSA.Cells[3].Value.ToString()).ToString("00") +
                             "/" + System.Convert.ToInt32(RowSSA.Cells[4].Value.ToString()).ToString();
 
                         // Every newly saved row is stored with used status "0".

@@ -220,6 +220,7 @@ namespace BeldaZa
             ToolStripMenuItem menuScreens = new ToolStripMenuItem("&Screens");
             menuStrip.Items.Add(menuScreens);
             menuScreens.DropDownItems.Add("Employee's Register", null, delegate { Show_Child(new employee_info_Register()); });
+            menuScreens.DropDownItems.Add("Arrear Salary Sheet", null, delegate { Show_Child(new SalarySheet_Arrear()); });
             this.MainMenuStrip = menuStrip;
             this.Controls.Add(menuStrip);
             this.IsMdiContainer = true;
