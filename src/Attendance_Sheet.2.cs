@@ -248,7 +248,7 @@ namespace BeldaZa
                         }
                         try
                         {
-                            DGV_OldEmpCode = Convert.ToInt32(this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[24].Value.ToString());
+                            DGV_OldEmpCode = Convert.ToInt32(this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[25].Value.ToString());
                         }
                         catch
                         {
@@ -256,8 +256,8 @@ namespace BeldaZa
                         }
 
                         // The lookup runs when the parsed code differs from the number in column
-                        // 24, or when that number is 0 or does not parse. A code equal to a
-                        // non-zero column 24 value is left alone, with no lookup and no prompts.
+                        // 25, or when that number is 0 or does not parse. A code equal to a
+                        // non-zero column 25 value is left alone, with no lookup and no prompts.
                         if (DGV_EmpCode != DGV_OldEmpCode || DGV_OldEmpCode == 0)
                         {
                             int counter;
@@ -441,7 +441,7 @@ namespace BeldaZa
 
                                             MessageBox.Show("This employee Resigned, So Please try any other employee.\n\n\n" + reason);
 
-                                            // When column 24 holds a positive number, column 3 is
+                                            // When column 25 holds a positive number, column 3 is
                                             // set back to it and the rest of the row is kept.
                                             // Otherwise the whole row is emptied.
                                             if (DGV_OldEmpCode > 0)

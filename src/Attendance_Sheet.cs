@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using SSTools;
+using BeldaZa.DataLayer;
 
 using Microsoft.Win32;
 using System.Data.SqlClient;

@@ -219,6 +219,7 @@ namespace BeldaZa
             MenuStrip menuStrip = new MenuStrip();
             ToolStripMenuItem menuScreens = new ToolStripMenuItem("&Screens");
             menuStrip.Items.Add(menuScreens);
+            menuScreens.DropDownItems.Add("Attendance Sheet", null, delegate { Show_Child(new Attendance_Sheet()); });
             this.MainMenuStrip = menuStrip;
             this.Controls.Add(menuStrip);
             this.IsMdiContainer = true;

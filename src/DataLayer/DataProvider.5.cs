@@ -8,13 +8,15 @@ namespace BeldaZa.DataLayer
     partial class DataProvider
     {
         /// <summary>
-        /// Runs one statement on the company's database file.
+        /// Runs one statement on the company's database file, with values bound to its ? marks in order.
         /// </summary>
-        public static void MyQuery_ExecuteNonQuery(string SQL)
+        public static void MyQuery_ExecuteNonQuery(string SQL, params object[] values)
         {
             using (OleDbConnection conn = new Connection().SetMSAccessDataConnection())
             {
                 OleDbCommand cmd = new OleDbCommand(SQL, conn);
+                foreach (object value in values)
+                    cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
                 conn.Open();
                 cmd.ExecuteNonQuery();
             }

@@ -53,7 +53,7 @@ namespace Microsoft.Office.Interop.Excel
         private Workbook Opened(XLWorkbook book)
         {
             Workbook workbook = new Workbook(application, book);
-            Add(workbook);
+            base.Add(workbook);
             return workbook;
         }
     }
