@@ -1,5 +1,6 @@
 // Stand-in for the SSTools custom controls library, which no registry serves: each control is the
-// WinForms control its name and use point to, adding nothing the program calls.
+// WinForms control its name and use point to, adding nothing the program calls. DGView fills,
+// sizes and edits rows the way .NET's grid does where Mono's differs.
 namespace SSTools
 {
     public class DTPicker : System.Windows.Forms.DateTimePicker { }
@@ -7,13 +8,18 @@ namespace SSTools
     public class CBBox : System.Windows.Forms.ComboBox { }
 
     /// <summary>
-    /// Two mends for Mono: Rows.Add(values) fills the row before adding it, as .NET does (Mono adds
-    /// it empty first, so a CellEnter handler reading the first row added found no values); and new
-    /// rows are at least the cells' font height + 9 (what .NET's default row adds to its font), since
-    /// Mono draws no text in a cell shorter than a line of it, where Windows draws it clipped.
+    /// A grid that behaves as .NET's where Mono's does not: Rows.Add(values) fills the row before
+    /// adding it (Mono adds it empty first, so a CellEnter handler reading the first row added found
+    /// no values); new rows are at least the cells' font height + 9 (what .NET's default row adds to
+    /// its font), since Mono draws no text in a cell shorter than a line of it; a cell set
+    /// ReadOnly = false can be edited in a read-only column; and CellValidated of an edited cell is
+    /// raised once the edited value is stored (Mono raises it before, then stores the value over
+    /// what the handlers put in the cell).
     /// </summary>
     public class DGView : System.Windows.Forms.DataGridView
     {
+        private System.Windows.Forms.DataGridViewCellEventArgs validatedInEdit;
+
         protected override void OnFontChanged(System.EventArgs e) { base.OnFontChanged(e); Fit_Rows_To_Font(); }
 
         protected override void OnDefaultCellStyleChanged(System.EventArgs e) { base.OnDefaultCellStyleChanged(e); Fit_Rows_To_Font(); }
@@ -35,6 +41,32 @@ namespace SSTools
                 row.CreateCells(DataGridView, values);
                 return Add(row);
             }
+        }
+
+        public override bool BeginEdit(bool selectAll)
+        {
+            System.Windows.Forms.DataGridViewColumn column = CurrentCell == null || CurrentCell.ReadOnly ? null : CurrentCell.OwningColumn;
+            if (column == null || !column.ReadOnly) return base.BeginEdit(selectAll);
+            column.ReadOnly = false;
+            try { return base.BeginEdit(selectAll); }
+            finally { column.ReadOnly = true; }
+        }
+
+        protected override void OnCellValidated(System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode) validatedInEdit = e;
+            else base.OnCellValidated(e);
+        }
+
+        protected override void OnCellEndEdit(System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+            if (validatedInEdit != null)
+            {
+                System.Windows.Forms.DataGridViewCellEventArgs validated = validatedInEdit;
+                validatedInEdit = null;
+                base.OnCellValidated(validated);
+            }
+            base.OnCellEndEdit(e);
         }
     }
 
