@@ -9,27 +9,20 @@ using Xunit;
 
 namespace BeldaZa.Tests
 {
-    public class ArrearSalarySheetTests : IDisposable
+    public class ArrearSalarySheetTests
     {
         /// <summary>
         /// Two employees (101 active, 102 not) of department Accounts, designation Clerk, basic
-        /// 25000. The company's settings show the grid's code, basic and DA fixed columns, which
-        /// the tests move to.
+        /// 25000.
         /// </summary>
         public ArrearSalarySheetTests()
         {
             TestDataBase.New();
-            SoftHR_MDIParent.SA_Company_empinfo_empcode = SoftHR_MDIParent.SA_Company_empinfo_basicsalary = SoftHR_MDIParent.SA_Company_empinfo_dafixed = 1;
             Insert("department_info", "department_name", "'Accounts'");
             Insert("designation_info", "designation_name", "'Clerk'");
             foreach (string code in new[] { "101", "102" })
                 Insert("employee_info", "empinfo_empcode", code, "empinfo_empname", "'Asha'", "empinfo_surname", "'Rao'", "empinfo_sonof", "'D/o'", "empinfo_fname", "'Mohan'",
                     "empinfo_dojoining", "'2020-04-01'", "empinfo_status", code == "101" ? "1" : "0", "empinfo_depttcode", "1", "empinfo_designationcode", "1", "empinfo_basicsalary", "25000");
-        }
-
-        public void Dispose()
-        {
-            SoftHR_MDIParent.SA_Company_empinfo_empcode = SoftHR_MDIParent.SA_Company_empinfo_basicsalary = SoftHR_MDIParent.SA_Company_empinfo_dafixed = 0;
         }
 
         [Fact]

@@ -1,5 +1,6 @@
-using System.Data.OleDb;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace BeldaZa.Tests
@@ -18,6 +19,22 @@ namespace BeldaZa.Tests
             DataLayer.DataProvider.MyQuery_ExecuteNonQuery("insert into master_state (mstate_name) values ('Kerala')");
             Assert.Equal("Kerala", DataLayer.DataProvider.MyQuery_Execute_With_DataTable("select mstate_name from master_state").Rows[0][0]);
             Assert.Empty(DataLayer.DataProvider.MyQuery_Execute_With_DataSet_From_MasterDBF("select * from master_state").Tables[0].Rows);
+        }
+
+        [Fact]
+        public void Main_window_menu_opens_each_screen_as_its_child()
+        {
+            TestDataBase.New();
+            using (SoftHR_MDIParent main = new SoftHR_MDIParent())
+            {
+                main.Show();
+                ToolStripItem[] items = ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().ToArray();
+                Dialogs.Answering(() => { foreach (ToolStripItem item in items) item.PerformClick(); });
+
+                Assert.True(main.IsMdiContainer);
+                Assert.Equal(new[] { "Employee's Register", "Attendance Sheet", "Arrear Salary Sheet" }, items.Select(i => i.Text));
+                Assert.Equal(new[] { typeof(employee_info_Register), typeof(Attendance_Sheet), typeof(SalarySheet_Arrear) }, main.MdiChildren.Select(f => f.GetType()));
+            }
         }
 
         [Theory]

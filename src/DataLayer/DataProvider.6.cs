@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 using DataObject = BeldaZa.BusinessLayer.DataObject;
 
@@ -86,16 +85,8 @@ namespace BeldaZa.DataLayer
         /// </summary>
         public static void Update_EmployeeInfo_Record(DataObject OBJ, Dictionary<string, string> fields)
         {
-            using (OleDbConnection conn = new Connection().SetMSAccessDataConnection())
-            {
-                OleDbCommand cmd = new OleDbCommand("UPDATE employee_info SET " + string.Join(", ", fields.Keys.Select(f => f + " = ?")) +
-                                                    " WHERE employee_info.empinfo_empcode = ?", conn);
-                foreach (string value in fields.Values)
-                    cmd.Parameters.AddWithValue("?", value);
-                cmd.Parameters.AddWithValue("?", OBJ.DO_Emp_EmployeeCode);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            MyQuery_ExecuteNonQuery("UPDATE employee_info SET " + string.Join(", ", fields.Keys.Select(f => f + " = ?")) +
+                                    " WHERE employee_info.empinfo_empcode = ?", fields.Values.Concat(new[] { OBJ.DO_Emp_EmployeeCode }).ToArray());
         }
     }
 }
