@@ -42,7 +42,7 @@ namespace BeldaZa.Tests
             Assert.Empty(Dialogs.Answering(() => form = Open("09-2024", true)));
 
             DataGridViewRow row = Grid(form).Rows[0];
-            Assert.Equal(new object[] { "True", "July", "2024", "101", "Asha Rao", "Accounts", "Clerk", "1200.0", "1" }, new[] { 0, 3, 4, 11, 12, 15, 16, 84, 85 }.Select(i => row.Cells[i].Value));
+            Assert.Equal(new object[] { true, "July", "2024", "101", "Asha Rao", "Accounts", "Clerk", "1200.0", "1" }, new[] { 0, 3, 4, 11, 12, 15, 16, 84, 85 }.Select(i => row.Cells[i].Value));
             Assert.False(Get<Button>(form, "button1").Enabled);
             Assert.False(Get<TextBox>(form, "ntBox1").Enabled);
             form.Close();
@@ -73,7 +73,7 @@ namespace BeldaZa.Tests
 
             DataGridView grid = Grid(form);
             Assert.Equal(3, grid.Rows.Count);
-            Assert.Equal(new object[] { "True", "September", "July", "2024", "101", "25000.00", "20.0", "0.00", "1", "25000" }, new[] { 0, 1, 3, 4, 11, 22, 63, 84, 85, 87 }.Select(i => grid.Rows[0].Cells[i].Value));
+            Assert.Equal(new object[] { true, "September", "July", "2024", "101", "25000.00", "20.0", "0.00", "1", "25000" }, new[] { 0, 1, 3, 4, 11, 22, 63, 84, 85, 87 }.Select(i => grid.Rows[0].Cells[i].Value));
             Assert.Equal("August", grid.Rows[1].Cells[3].Value);
             form.Close();
         }
@@ -165,27 +165,26 @@ namespace BeldaZa.Tests
             Get<Button>(form, "button1").PerformClick();
         }
 
-        /// <summary>An empty ticked row for July 2024, as a user starts one.</summary>
+        /// <summary>The grid's new row ticked and given July 2024, as a user starts a row.</summary>
         private static DataGridViewRow New_Row(SalarySheet_Arrear form)
         {
-            DataGridViewRow row = Grid(form).Rows[Grid(form).Rows.Add()];
-            row.Cells[0].Value = true;
-            row.Cells[3].Value = "July";
-            row.Cells[4].Value = "2024";
+            int index = Grid(form).NewRowIndex;
+            Enter(form, Grid(form).Rows[index], 0, true);
+            DataGridViewRow row = Grid(form).Rows[index];
+            Enter(form, row, 3, "July");
+            Enter(form, row, 4, "2024");
             return row;
         }
 
-        /// <summary>
-        /// Moves to the cell, puts value in it and raises its validation. Mono's grid raises
-        /// CellValidated before it stores an edited value, and a check box cell left in edit mode
-        /// turns false: the open edit is cancelled and the handler raised here instead.
-        /// </summary>
-        private static void Enter(SalarySheet_Arrear form, DataGridViewRow row, int column, string value)
+        /// <summary>Moves to the cell, types value in it (or ticks it) and ends the edit.</summary>
+        private static void Enter(SalarySheet_Arrear form, DataGridViewRow row, int column, object value)
         {
-            Grid(form).CancelEdit();
-            Grid(form).CurrentCell = row.Cells[column];
-            row.Cells[column].Value = value;
-            Call(form, "dgView1_CellValidated", new DataGridViewCellEventArgs(column, row.Index));
+            DataGridView grid = Grid(form);
+            grid.CurrentCell = row.Cells[column];
+            if (!grid.IsCurrentCellInEditMode) Assert.True(grid.BeginEdit(true));
+            if (grid.EditingControl == null) ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
+            else grid.EditingControl.Text = (string)value;
+            grid.EndEdit();
         }
 
         private static void Yes(Form dialog)

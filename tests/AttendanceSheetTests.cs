@@ -64,13 +64,11 @@ namespace BeldaZa.Tests
 
         /// <summary>
         /// Types text into a cell (or picks it in a drop-down) and ends the edit, answering the dialogs
-        /// it opens. Typing into the grid's new row makes it a row (Mono keeps an edited new row apart
-        /// from the grid's rows until the edit ends).
+        /// it opens.
         /// </summary>
         static List<string> Type(Attendance_Sheet f, int row, int column, string text, Action<Form> answer = null)
         {
             DataGridView g = f.dgView1;
-            if (row == g.NewRowIndex) g.Rows.Add();
             g.CurrentCell = g[column, row];
             if (!g.IsCurrentCellInEditMode) Assert.True(g.BeginEdit(true));
             if (g.EditingControl is ComboBox) ((ComboBox)g.EditingControl).SelectedItem = text;
