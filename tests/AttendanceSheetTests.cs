@@ -202,6 +202,7 @@ namespace BeldaZa.Tests
             using (Attendance_Sheet f = Open())
             {
                 OpenFileDialog open = Field<OpenFileDialog>(f, "openFileDialog1");
+                open.InitialDirectory = SoftHR_MDIParent.Supporting_Docs_Address;   // the user's folder, not the last one Mono kept
                 List<string> said = Click(f, "button1_Click", d =>
                 {
                     ComboBox fileName = Field<ComboBox>(open, "fileNameComboBox");     // in Mono's file dialog
