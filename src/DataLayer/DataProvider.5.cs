@@ -14,9 +14,7 @@ namespace BeldaZa.DataLayer
         {
             using (OleDbConnection conn = new Connection().SetMSAccessDataConnection())
             {
-                OleDbCommand cmd = new OleDbCommand(SQL, conn);
-                foreach (object value in values)
-                    cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
+                OleDbCommand cmd = Command(conn, SQL, values);
                 conn.Open();
                 cmd.ExecuteNonQuery();
             }
@@ -47,13 +45,21 @@ namespace BeldaZa.DataLayer
         {
             using (conn)
             {
-                OleDbCommand cmd = new OleDbCommand(SQL, conn);
-                foreach (object value in values)
-                    cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
                 DataSet dataSet = new DataSet();
-                new OleDbDataAdapter(cmd).Fill(dataSet);
+                new OleDbDataAdapter(Command(conn, SQL, values)).Fill(dataSet);
                 return dataSet;
             }
+        }
+
+        /// <summary>
+        /// A command of SQL on conn with values bound to its ? marks in order (null as Null).
+        /// </summary>
+        private static OleDbCommand Command(OleDbConnection conn, string SQL, object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(SQL, conn);
+            foreach (object value in values)
+                cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
+            return cmd;
         }
 
         /// <summary>

@@ -74,7 +74,13 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic ActiveSheet
         {
-            get { return Worksheets[(Book.Worksheets.FirstOrDefault(s => s.TabActive) ?? Book.Worksheet(1)).Name]; }
+            get { return Worksheets[Active_Sheet.Name]; }
+        }
+
+        /// <summary>The sheet whose tab is active, else the first.</summary>
+        internal IXLWorksheet Active_Sheet
+        {
+            get { return Book.Worksheets.FirstOrDefault(s => s.TabActive) ?? Book.Worksheet(1); }
         }
 
         public void SaveAs(string fileName) { Book.SaveAs(fileName); }
@@ -193,7 +199,7 @@ namespace Microsoft.Office.Interop.Excel
             Controls.Add(save);
             Text = "Workbook";
             Size = new Size(900, 600);
-            IXLWorksheet sheet = workbook.Book.Worksheets.FirstOrDefault(s => s.TabActive) ?? workbook.Book.Worksheet(1);
+            IXLWorksheet sheet = workbook.Active_Sheet;
             foreach (IXLCell cell in sheet.CellsUsed())
                 Show_Cell(sheet, cell.Address.RowNumber, cell.Address.ColumnNumber);
         }
