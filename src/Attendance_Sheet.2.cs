@@ -273,7 +273,7 @@ namespace BeldaZa
                                     // that have not been checked yet.
                                     for (counter = CheckEmpDoubling.Items.Count - 1; counter > -1; counter--)
                                     {
-                                        if (CheckEmpDoubling.Items[counter].ToString().Contains(DGV_EmpCode.ToString()))
+                                        if (CheckEmpDoubling.Items[counter].ToString() == DGV_OldEmpCode.ToString())
                                         {
                                             CheckEmpDoubling.Items.RemoveAt(counter);
                                         }
@@ -309,7 +309,7 @@ namespace BeldaZa
                                                 {
                                                     for (counter = CheckEmpDoubling.Items.Count - 1; counter > -1; counter--)
                                                     {
-                                                        if (CheckEmpDoubling.Items[counter].ToString().Contains(DGV_EmpCode.ToString()))
+                                                        if (CheckEmpDoubling.Items[counter].ToString() == DGV_OldEmpCode.ToString())
                                                         {
                                                             CheckEmpDoubling.Items.RemoveAt(counter);
                                                         }
@@ -457,7 +457,7 @@ namespace BeldaZa
                                                 {
                                                     for (counter = CheckEmpDoubling.Items.Count - 1; counter > -1; counter--)
                                                     {
-                                                        if (CheckEmpDoubling.Items[counter].ToString().Contains(DGV_EmpCode.ToString()))
+                                                        if (CheckEmpDoubling.Items[counter].ToString() == DGV_OldEmpCode.ToString())
                                                         {
                                                             CheckEmpDoubling.Items.RemoveAt(counter);
                                                         }
@@ -485,7 +485,7 @@ namespace BeldaZa
                                             {
                                                 for (counter = CheckEmpDoubling.Items.Count - 1; counter > -1; counter--)
                                                 {
-                                                    if (CheckEmpDoubling.Items[counter].ToString().Contains(DGV_EmpCode.ToString()))
+                                                    if (CheckEmpDoubling.Items[counter].ToString() == DGV_OldEmpCode.ToString())
                                                     {
                                                         CheckEmpDoubling.Items.RemoveAt(counter);
                                                     }
@@ -533,7 +533,7 @@ namespace BeldaZa
                                         {
                                             for (counter = CheckEmpDoubling.Items.Count - 1; counter > -1; counter--)
                                             {
-                                                if (CheckEmpDoubling.Items[counter].ToString().Contains(DGV_EmpCode.ToString()))
+                                                if (CheckEmpDoubling.Items[counter].ToString() == DGV_OldEmpCode.ToString())
                                                 {
                                                     CheckEmpDoubling.Items.RemoveAt(counter);
                                                 }

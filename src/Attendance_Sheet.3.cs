@@ -149,7 +149,7 @@ namespace BeldaZa
                                                 );
                                 // This entry is added only after the grid row exists, so a failed
                                 // row is not recorded here.
-                                CheckEmpDoubling.Items.Add(DT_Emp.Rows[0]["empinfo_id"].ToString());
+                                CheckEmpDoubling.Items.Add(DT_Emp.Rows[0]["empinfo_empcode"].ToString());
                                 i_incr++;                                                   
                             }
                             catch

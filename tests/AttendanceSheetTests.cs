@@ -110,7 +110,7 @@ namespace BeldaZa.Tests
         }
 
         [Fact]
-        public void Typing_a_known_active_code_fills_the_row_and_a_second_entry_of_it_is_refused()
+        public void Typing_a_known_active_code_fills_the_row_and_a_second_entry_of_it_is_refused_until_its_row_is_cleared()
         {
             Seed();
             using (Attendance_Sheet f = Open())
@@ -125,6 +125,14 @@ namespace BeldaZa.Tests
 
                 Assert.Equal(new[] { SoftHR_MDIParent.Message_EmpCodeDoubling }, Type(f, 1, 3, "101"));
                 Assert.Equal(new[] { "", "", "" }, Row(f, 1, 2, 3, 5));
+                Assert.Equal(new[] { SoftHR_MDIParent.Message_EmpCodeDoubling }, Type(f, 1, 3, "101"));
+
+                // Clearing a row's code frees that code alone: 102, held by another row, is still refused.
+                Type(f, 1, 3, "102");
+                Assert.Empty(Type(f, 0, 3, ""));
+                Assert.Equal(new[] { SoftHR_MDIParent.Message_EmpCodeDoubling }, Type(f, 2, 3, "102"));
+                Assert.Empty(Type(f, 2, 3, "101"));
+                Assert.Equal(new[] { "", "102", "101" }, new[] { Row(f, 0, 3)[0], Row(f, 1, 3)[0], Row(f, 2, 3)[0] });
             }
         }
 
@@ -184,7 +192,7 @@ namespace BeldaZa.Tests
         }
 
         [Fact]
-        public void Import_loads_the_rows_by_code_and_by_biometrics_id_and_counts_the_missing_ones()
+        public void Import_loads_the_rows_by_code_and_by_biometrics_id_once_each_and_counts_the_missing_ones()
         {
             Seed();
             string file = System.IO.Path.Combine(SoftHR_MDIParent.Supporting_Docs_Address, "sheet.xlsx");
@@ -193,7 +201,7 @@ namespace BeldaZa.Tests
                 IXLWorksheet sheet = book.Worksheets.Add("AttendanceSheet");
                 sheet.Cell(1, 1).Value = "Biometrics ID";
                 object[][] rows = { new object[] { "", 101, 9, 13, 14, 18, 8, 1 }, new object[] { 9002, "", 9, 13, 14, 17.5, 7.5, 1 },
-                                    new object[] { "", 103, 9, 13, 14, 18, 8, 1 }, new object[] { "", 999, 9, 13, 14, 18, 8, 1 } };
+                                    new object[] { "", 103, 9, 13, 14, 18, 8, 1 }, new object[] { "", 999, 9, 13, 14, 18, 8, 1 }, new object[] { 9001, "", 9, 13, 14, 18, 8, 1 } };
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < 8; c++)
                         if (rows[r][c] + "" != "") sheet.Cell(r + 2, c + 1).Value = rows[r][c];
@@ -211,7 +219,7 @@ namespace BeldaZa.Tests
                     Field<Button>(open, "openSaveButton").PerformClick();
                 });
 
-                Assert.Equal("Summery of Attendance Sheet : \n\n\n Update Records : 2\n Missing Record : 1", said.Last());
+                Assert.Equal("Summery of Attendance Sheet : \n\n\n Update Records : 2\n Missing Record : 2", said.Last());
                 Assert.Equal(2, Sheet_Rows(f));
                 Assert.Equal(new[] { "101", "Name101 Sur", "9", "18", "8", "Present", "1" }, Row(f, 0, 3, 5, 11, 14, 15, 17, 18));
                 Assert.Equal(new[] { "102", "Name102 Sur", "9", "17.5", "7.5", "Present", "1" }, Row(f, 1, 3, 5, 11, 14, 15, 17, 18));
