@@ -1,17 +1,32 @@
 // Stand-in for the SSTools custom controls library, which no registry serves: each control is the
-// WinForms control its name and use point to, adding nothing the program calls. DGView fills,
+// WinForms control its name and use point to, adding nothing the program calls. CBBox opens its list and DGView fills,
 // sizes and edits rows the way .NET's grid does where Mono's differs.
 namespace SSTools
 {
     public class DTPicker : System.Windows.Forms.DateTimePicker { }
 
-    public class CBBox : System.Windows.Forms.ComboBox { }
+    /// <summary>
+    /// A combo box whose list opens at least as wide as the box, as .NET's does (Mono opens it as
+    /// wide as DropDownWidth, even when that is narrower than the box).
+    /// </summary>
+    public class CBBox : System.Windows.Forms.ComboBox
+    {
+        protected override void OnHandleCreated(System.EventArgs e) { base.OnHandleCreated(e); Fit_List_To_Box(); }
+
+        protected override void OnSizeChanged(System.EventArgs e) { base.OnSizeChanged(e); Fit_List_To_Box(); }
+
+        private void Fit_List_To_Box()
+        {
+            DropDownWidth = System.Math.Max(DropDownWidth, Width);
+        }
+    }
 
     /// <summary>
     /// A grid that behaves as .NET's where Mono's does not: Rows.Add(values) fills the row before
     /// adding it (Mono adds it empty first, so a CellEnter handler reading the first row added found
-    /// no values); new rows are at least the cells' font height + 9 (what .NET's default row adds to
-    /// its font), since Mono draws no text in a cell shorter than a line of it; a cell set
+    /// no values); rows are at least the cells' font height + 9 (what .NET's default row adds to
+    /// its font), when added and when resized (Mono's AutoResizeRows makes them lower), since Mono
+    /// draws no text in a cell shorter than a line of it; a cell set
     /// ReadOnly = false can be edited in a read-only column; CellValidated of an edited cell is
     /// raised once the edited value is stored (Mono raises it before, then stores the value over
     /// what the handlers put in the cell); a check box cell given "True" or "False" by
@@ -31,9 +46,17 @@ namespace SSTools
 
         protected override void OnDefaultCellStyleChanged(System.EventArgs e) { base.OnDefaultCellStyleChanged(e); Fit_Rows_To_Font(); }
 
+        private int Font_Row_Height { get { return (DefaultCellStyle.Font ?? Font).Height + 9; } }
+
         private void Fit_Rows_To_Font()
         {
-            RowTemplate.Height = System.Math.Max(RowTemplate.Height, (DefaultCellStyle.Font ?? Font).Height + 9);
+            RowTemplate.Height = System.Math.Max(RowTemplate.Height, Font_Row_Height);
+        }
+
+        protected override void OnRowHeightChanged(System.Windows.Forms.DataGridViewRowEventArgs e)
+        {
+            if (e.Row.Height < Font_Row_Height) e.Row.Height = Font_Row_Height;
+            else base.OnRowHeightChanged(e);
         }
 
         protected override System.Windows.Forms.DataGridViewRowCollection CreateRowsInstance() { return new FilledRows(this); }
