@@ -1,6 +1,6 @@
 // Stand-in for the SSTools custom controls library, which no registry serves: each control is the
-// WinForms control its name and use point to, adding nothing the program calls. CBBox opens its list and DGView fills,
-// sizes and edits rows the way .NET's grid does where Mono's differs.
+// WinForms control its name and use point to, adding nothing the program calls. CBBox opens its
+// list, and DGView fills, sizes and edits rows, the way .NET's controls do where Mono's differ.
 namespace SSTools
 {
     public class DTPicker : System.Windows.Forms.DateTimePicker { }
