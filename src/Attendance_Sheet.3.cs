@@ -29,6 +29,7 @@ namespace BeldaZa
 
                 // Each import replaces the rows already in the grid.
                 dgView1.Rows.Clear();
+                CheckEmpDoubling.Items.Clear();
                 int i = 0;
                 int row = 0;
                 System.Data.DataTable DT_Emp;

@@ -211,18 +211,21 @@ namespace BeldaZa.Tests
             {
                 OpenFileDialog open = Field<OpenFileDialog>(f, "openFileDialog1");
                 open.InitialDirectory = SoftHR_MDIParent.Supporting_Docs_Address;   // the user's folder, not the last one Mono kept
-                List<string> said = Click(f, "button1_Click", d =>
+                for (int time = 0; time < 2; time++)   // the second import goes onto the same sheet
                 {
-                    ComboBox fileName = Field<ComboBox>(open, "fileNameComboBox");     // in Mono's file dialog
-                    if (fileName.FindForm() != d) { d.Close(); return; }
-                    fileName.Text = file;
-                    Field<Button>(open, "openSaveButton").PerformClick();
-                });
+                    List<string> said = Click(f, "button1_Click", d =>
+                    {
+                        ComboBox fileName = Field<ComboBox>(open, "fileNameComboBox");     // in Mono's file dialog
+                        if (fileName.FindForm() != d) { d.Close(); return; }
+                        fileName.Text = file;
+                        Field<Button>(open, "openSaveButton").PerformClick();
+                    });
 
-                Assert.Equal("Summery of Attendance Sheet : \n\n\n Update Records : 2\n Missing Record : 2", said.Last());
-                Assert.Equal(2, Sheet_Rows(f));
-                Assert.Equal(new[] { "101", "Name101 Sur", "9", "18", "8", "Present", "1" }, Row(f, 0, 3, 5, 11, 14, 15, 17, 18));
-                Assert.Equal(new[] { "102", "Name102 Sur", "9", "17.5", "7.5", "Present", "1" }, Row(f, 1, 3, 5, 11, 14, 15, 17, 18));
+                    Assert.Equal("Summery of Attendance Sheet : \n\n\n Update Records : 2\n Missing Record : 2", said.Last());
+                    Assert.Equal(2, Sheet_Rows(f));
+                    Assert.Equal(new[] { "101", "Name101 Sur", "9", "18", "8", "Present", "1" }, Row(f, 0, 3, 5, 11, 14, 15, 17, 18));
+                    Assert.Equal(new[] { "102", "Name102 Sur", "9", "17.5", "7.5", "Present", "1" }, Row(f, 1, 3, 5, 11, 14, 15, 17, 18));
+                }
             }
         }
 
