@@ -29,13 +29,14 @@ namespace BeldaZa.Tests
         public void A_month_with_a_saved_arrear_sheet_loads_it_and_locks_it_even_with_salary_made()
         {
             Salary_Row("1", "2024-09-25");
-            Insert("salary_sheet_arrear", "ssa_use_month", "'2024-09-25'", "ssa_for_month", "'2024-07-25'", "ssa_empinfo_id", "1", "ssa_payable_totalamt", "1200");
+            Insert("salary_sheet_arrear", "ssa_use_month", "'2024-09-25'", "ssa_for_month", "'2024-07-25'", "ssa_empinfo_id", "1", "ssa_payable_totalamt", "1200",
+                "ssa_empinfo_medicalallow_cb", "'1'", "ssa_empinfo_maintallow_cb", "'0'");
             SalarySheet_Arrear form = null;
 
             Assert.Empty(Dialogs.Answering(() => form = Open("09-2024", true)));
 
             DataGridViewRow row = Grid(form).Rows[0];
-            Assert.Equal(new object[] { true, "July", "2024", "101", "Asha Rao", "Accounts", "Clerk", "1200.0", "1" }, new[] { 0, 3, 4, 11, 12, 15, 16, 84, 85 }.Select(i => row.Cells[i].Value));
+            Assert.Equal(new object[] { true, "July", "2024", "101", "Asha Rao", "Accounts", "Clerk", "1", "0", "1200.0", "1" }, new[] { 0, 3, 4, 11, 12, 15, 16, 33, 35, 84, 85 }.Select(i => row.Cells[i].Value));
             Assert.False(Get<Button>(form, "button1").Enabled);
             Assert.False(Get<TextBox>(form, "ntBox1").Enabled);
             form.Close();
