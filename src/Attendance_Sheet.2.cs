@@ -76,8 +76,8 @@ namespace BeldaZa
                     // The array order must match the grid's column order: index 0 is the serial
                     // number, 24 the remarks and 25 the code. The handlers below read cells by
                     // these indexes. A null or non-numeric hours, work-day or date value throws
-                    // here, and the catch ends the loop, so earlier rows stay and later rows are
-                    // not shown.
+                    // here, and the catch ends the loop and shows the error: earlier rows stay and
+                    // later rows are not shown.
                     this.dgView1.Rows.Add(new object[]{
                         this.Sheet_SRNo++,
                         /*1*/ dataRow["empinfo_attendance_id"].ToString(),
@@ -117,8 +117,9 @@ namespace BeldaZa
                 // enabled.
                 panel1.Enabled = false;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("SORRY, the Attendance Sheet could not be shown completely.\n\n" + ex.Message, SoftHR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // This is outside the try, so the wait cursor is reset even after a failed load.
             this.Cursor = Cursors.Default;
@@ -322,7 +323,9 @@ namespace BeldaZa
                                             {
                                                 // The code is listed before the row is filled, so a
                                                 // second row entering the same code is refused by
-                                                // the check above.
+                                                // the check above. The row's earlier code leaves
+                                                // the list, so that employee can be entered again.
+                                                CheckEmpDoubling.Items.Remove(DGV_OldEmpCode.ToString());
                                                 CheckEmpDoubling.Items.Add(DGV_EmpCode.ToString());
 
                                                 // Only a row with an empty column 0 takes a new

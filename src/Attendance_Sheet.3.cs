@@ -23,7 +23,12 @@ namespace BeldaZa
                 BeldaZa.BusinessLayer.DataObject N = new BeldaZa.BusinessLayer.DataObject(); 
 
                 xlApp = new Microsoft.Office.Interop.Excel.Application();
-                
+                xlWorkBook = null;
+                xlWorkSheet = null;
+                int i_incr = 1;
+                int i_missing = 0;
+            try
+            {
                 xlWorkBook = xlApp.Workbooks.Open(sFile);
                 xlWorkSheet = xlWorkBook.Worksheets["AttendanceSheet"];
 
@@ -33,8 +38,6 @@ namespace BeldaZa
                 int i = 0;
                 int row = 0;
                 System.Data.DataTable DT_Emp;
-                int i_incr = 1;
-                int i_missing = 0;
 
                 i = 2;
                 // The loop ends only at the break below, at the first row where both column 1 and
@@ -164,18 +167,20 @@ namespace BeldaZa
                         }
                     }
                 }
-
-
-               
-                // The workbook is closed and Excel quit before their COM references are released.
-                xlWorkBook.Close(Missing.Value, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+                // The workbook is closed and Excel quit before their COM references are released,
+                // also when the import stops part way (a missing sheet, a failed lookup).
+                if (xlWorkBook != null) xlWorkBook.Close(Missing.Value, Missing.Value, Missing.Value);
                 xlApp.Quit();
 
                if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
-               if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
-               if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+               if (xlWorkBook != null && System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+               if (xlWorkSheet != null && System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
 
                 Cursor = Cursors.Default;
+            }
 
                 // i_incr starts at 1, so i_incr - 1 is the number of rows added. For example,
                 // three loaded rows leave i_incr at 4 and show 3.

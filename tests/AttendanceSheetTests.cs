@@ -55,11 +55,11 @@ namespace BeldaZa.Tests
         }
 
         /// <summary>Shows the saved sheet of a date and shift (button2).</summary>
-        static void Show_Sheet(Attendance_Sheet f, DateTime date, int shift)
+        static List<string> Show_Sheet(Attendance_Sheet f, DateTime date, int shift)
         {
             Field<DateTimePicker>(f, "dtPicker1").Value = date;
             Field<ComboBox>(f, "cbBox1").SelectedIndex = shift;
-            Click(f, "button2_Click");
+            return Click(f, "button2_Click");
         }
 
         /// <summary>
@@ -106,6 +106,10 @@ namespace BeldaZa.Tests
                 Assert.Equal(new[] { "1", "9001", "1", "101", "Name101 Sur", "Permanent", "Stores", "Clerk", "7.50", "Sick Leave", "1.0", "01-06-2015", "late" },
                     Row(f, 0, 0, 1, 2, 3, 5, 7, 8, 9, 15, 17, 18, 19, 24));
                 Assert.False(Field<Panel>(f, "panel1").Enabled);
+
+                // A saved row whose hours do not convert stops the load, and the user is told.
+                DataProvider.MyQuery_ExecuteNonQuery("update attendance_info set attnds_wrk_hours = null where attnds_shift = 1");
+                Assert.StartsWith("SORRY, the Attendance Sheet could not be shown completely.", Show_Sheet(f, Day, 1).Single());
             }
         }
 
@@ -133,6 +137,11 @@ namespace BeldaZa.Tests
                 Assert.Equal(new[] { SoftHR_MDIParent.Message_EmpCodeDoubling }, Type(f, 2, 3, "102"));
                 Assert.Empty(Type(f, 2, 3, "101"));
                 Assert.Equal(new[] { "", "102", "101" }, new[] { Row(f, 0, 3)[0], Row(f, 1, 3)[0], Row(f, 2, 3)[0] });
+
+                // A row given another valid code frees its earlier one.
+                Type(f, 2, 3, "");
+                Assert.Empty(Type(f, 1, 3, "101"));
+                Assert.Empty(Type(f, 0, 3, "102"));
             }
         }
 
@@ -211,21 +220,28 @@ namespace BeldaZa.Tests
             {
                 OpenFileDialog open = Field<OpenFileDialog>(f, "openFileDialog1");
                 open.InitialDirectory = SoftHR_MDIParent.Supporting_Docs_Address;   // the user's folder, not the last one Mono kept
+                Action<Form> pick = d =>
+                {
+                    ComboBox fileName = Field<ComboBox>(open, "fileNameComboBox");     // in Mono's file dialog
+                    if (fileName.FindForm() != d) { d.Close(); return; }
+                    fileName.Text = file;
+                    Field<Button>(open, "openSaveButton").PerformClick();
+                };
                 for (int time = 0; time < 2; time++)   // the second import goes onto the same sheet
                 {
-                    List<string> said = Click(f, "button1_Click", d =>
-                    {
-                        ComboBox fileName = Field<ComboBox>(open, "fileNameComboBox");     // in Mono's file dialog
-                        if (fileName.FindForm() != d) { d.Close(); return; }
-                        fileName.Text = file;
-                        Field<Button>(open, "openSaveButton").PerformClick();
-                    });
+                    List<string> said = Click(f, "button1_Click", pick);
 
                     Assert.Equal("Summery of Attendance Sheet : \n\n\n Update Records : 2\n Missing Record : 2", said.Last());
                     Assert.Equal(2, Sheet_Rows(f));
                     Assert.Equal(new[] { "101", "Name101 Sur", "9", "18", "8", "Present", "1" }, Row(f, 0, 3, 5, 11, 14, 15, 17, 18));
                     Assert.Equal(new[] { "102", "Name102 Sur", "9", "17.5", "7.5", "Present", "1" }, Row(f, 1, 3, 5, 11, 14, 15, 17, 18));
                 }
+
+                // A workbook without the sheet stops the import, and the wait cursor goes.
+                file = System.IO.Path.Combine(SoftHR_MDIParent.Supporting_Docs_Address, "other.xlsx");
+                using (XLWorkbook book = new XLWorkbook()) { book.Worksheets.Add("Sheet1"); book.SaveAs(file); }
+                Assert.Throws<TargetInvocationException>(() => Click(f, "button1_Click", pick));
+                Assert.Equal(Cursors.Default, f.Cursor);
             }
         }
 
