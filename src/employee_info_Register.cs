@@ -1009,9 +1009,9 @@ namespace BeldaZa
                     }
                     // Arguments must stay in the same order as the columns added in PerLoad_Info:
                     // 106 values, one per column. Other methods read cells by index, so inserting
-                    // or removing a value shifts every later column. bnoi++ is the first argument,
-                    // so the serial advances before any later conversion runs.
-                    this.dgView1.Rows.Add(bnoi++,
+                    // or removing a value shifts every later column. bnoi is the first argument,
+                    // and the serial advances only after the row is added.
+                    this.dgView1.Rows.Add(bnoi,
                                           dr["empinfo_id"].ToString(),
                                           dr["emptype_name"].ToString(),
                                           dr["empinfo_empcode"].ToString(),
@@ -1118,11 +1118,13 @@ namespace BeldaZa
                                           dr["empinfo_last_qualification"].ToString(),
                                           dr["login_name"].ToString()
                                           );
-                             
+                    bnoi++;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    MessageBox.Show(bnoi.ToString());
+                    // A value that does not convert (an empty date, a non-numeric amount) keeps
+                    // the employee out of the list, and the user is told which one and why.
+                    MessageBox.Show("Employee Code " + dr["empinfo_empcode"].ToString() + " is not listed.\n\n" + ex.Message, SoftHR_MDIParent.Heading_Message);
                 }
             }
             // Later reloads keep the combo lists as they are now.
@@ -1242,6 +1244,8 @@ namespace BeldaZa
             SoftHR_MDIParent bru = this.MdiParent as SoftHR_MDIParent;
             {
                 int rowindex;
+                // With no row listed there is no current row, and nothing opens.
+                if (dgView1.CurrentRow == null) return;
                 rowindex = dgView1.CurrentRow.Index;
                 // A row whose code cell is null opens nothing.
                 if (dgView1.Rows[dgView1.CurrentRow.Index].Cells[3].Value != null)

@@ -104,6 +104,12 @@ namespace BeldaZa.Tests
             Assert.Equal(new[] { "103" }, Listed(register));
             Field<RadioButton>(register, "radioButton1").Checked = true;
             Assert.Equal(new[] { "101", "102" }, Listed(register));
+
+            // An employee with a date that does not convert is left out, the user is told which, and the serials run on.
+            DataProvider.MyQuery_ExecuteNonQuery("update employee_info set empinfo_nomineedob = null where empinfo_empcode = 101");
+            Assert.StartsWith("Employee Code 101 is not listed.", Dialogs.Answering(() => Call(register, "radioButton1_CheckedChanged")).Single());
+            Assert.Equal(new[] { "102" }, Listed(register));
+            Assert.Equal("1", register.dgView1[0, 0].Value.ToString());
             register.Close();
         }
 
@@ -190,6 +196,12 @@ namespace BeldaZa.Tests
             Assert.Equal(new[] { "Employee's record saved successfully." }, said);
             Assert.Equal(new object[] { "Ram Prakash", "Sita" }, DataProvider.MyQuery_Execute_With_DataTable(
                 "select empinfo_fname, empinfo_empname from employee_info where empinfo_empcode = 102").Rows[0].ItemArray);
+
+            // With no row listed, a double-click opens nothing.
+            Field<TextBox>(register, "ctBox1").Text = "Nobody";
+            int children = parent.MdiChildren.Length;
+            Call(register, "dgView1_DoubleClick");
+            Assert.Equal(children, parent.MdiChildren.Length);
             parent.Close();
         }
     }
