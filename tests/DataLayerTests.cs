@@ -91,6 +91,9 @@ namespace BeldaZa.Tests
             DataProvider.Save_WorkingCompany_Info_inBothFile(Company("Belda Textiles", "7", "1"));
 
             Assert.Throws<FormatException>(() => DataProvider.Update_WorkingCompany_Info_inBothFile(Company("Renamed", "1,200", "1")));
+            // A working file that fails the second statement leaves both files as they were.
+            Sql("ALTER TABLE company_info DROP COLUMN comp_minum_daily_wages");
+            Assert.ThrowsAny<Exception>(() => DataProvider.Update_WorkingCompany_Info_inBothFile(Company("Renamed", "7", "1")));
 
             Assert.Equal(new[] { Row("Belda Textiles") }, Rows(DataProvider.MyQuery_Execute_With_DataSet("select comp_name from company_info"), "comp_name"));
             Assert.Equal(new[] { Row("Belda Textiles") }, Rows(DataProvider.MyQuery_Execute_With_DataSet_From_MasterDBF("select comp_name from company_info"), "comp_name"));
@@ -248,12 +251,13 @@ namespace BeldaZa.Tests
         {
             Seed_Registers();
             Sql("insert into bonus_advance (ba_empcode, ba_fyear, ba_mode, ba_advance, ba_pydate) values (101, '2022-2023', 4, 500, '2023-10-15')",
+                "insert into bonus_advance (ba_empcode, ba_fyear, ba_mode, ba_advance, ba_pydate) values (101, '2022-2023', 4, 250, '2024-01-10')",
                 "insert into bonus_advance (ba_empcode, ba_fyear, ba_mode, ba_advance, ba_pydate) values (102, '2021-2022', 1, 300, '2022-10-15')");
             DataObject year = new DataObject { DO_SSI_sheetin_month = "2022-2023", DO_Emp_EmpType = "", IntegerValue1 = 1 };
 
             Assert.Equal(new[]
                 {
-                    Row("Asha", "Bank Transfer", "Weaving", "Weaver", 26 + 24 + 20 + 22, 10500, 10500, null, 10500, 10500, "Online", 75, 4, 500, "2023-10-15"),
+                    Row("Asha", "Bank Transfer", "Weaving", "Weaver", 26 + 24 + 20 + 22, 10500, 10500, null, 10500, 10500, "Online", 75, 4, 750, "2024-01-10"),
                     Row("Bala", "Cash", "Weaving", "Weaver", 26, null, 8000.75, null, null, null, "Cash", 0, null, null, null)
                 },
                 Rows(DataProvider.Get_BonusDetailsRegister_ChBx1(year), "empinfo_empname", "SALARY_MODE", "DEPTT_NAME", "DESG_NAME", "mWORKDAY", "mAPRIL", "mJAN", "mDEC", "mFEB", "mMARCH", "BONUS_MODE", "BONUS_PAID", "BONUS_MODE_CODE", "BONUS_ADVANCE", "BONUS_PAYABLE_DATE"));

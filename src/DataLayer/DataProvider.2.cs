@@ -163,8 +163,8 @@ namespace BeldaZa.DataLayer
             AccessCommand.Parameters.AddWithValue("@version", (object)OBJ.DO_Company_Version ?? "");
             AccessCommand.Parameters.AddWithValue("@fileno", (object)OBJ.DO_Company_FileNo ?? DBNull.Value);
             connectionMaster.Open();
-            AccessCommand.ExecuteNonQuery();
-            connectionMaster.Close();
+            try { AccessCommand.ExecuteNonQuery(); }
+            finally { connectionMaster.Close(); }
 
             Connection CN1 = new Connection();
             OleDbConnection connectionWork = CN1.SetMSAccessDataConnection();
@@ -172,8 +172,8 @@ namespace BeldaZa.DataLayer
             AccessCommand1.Parameters.AddWithValue("@version", (object)OBJ.DO_Company_Version ?? "");
             AccessCommand1.Parameters.AddWithValue("@fileno", (object)OBJ.DO_Company_FileNo ?? DBNull.Value);
             connectionWork.Open();
-            AccessCommand1.ExecuteNonQuery();
-            connectionWork.Close();
+            try { AccessCommand1.ExecuteNonQuery(); }
+            finally { connectionWork.Close(); }
         }
         
         #endregion

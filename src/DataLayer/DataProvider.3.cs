@@ -143,28 +143,47 @@ namespace BeldaZa.DataLayer
             OleDbCommand MyCommnad = new OleDbCommand(CommandText, conn2);
             OleDbCommand MyCommnad2 = new OleDbCommand(CommandText2, conn2);
             conn2.Open();
-            // If no row has this file number, ExecuteNonQuery affects zero rows and nothing
-            // signals it. The returned counts are not read.
-            MyCommnad.ExecuteNonQuery();
-            MyCommnad2.ExecuteNonQuery();
-            // The master connection is closed before the working database is opened, so only one
-            // connection is open at a time.
-            conn2.Close();
+            // Each file takes both statements in one transaction, and the master's is committed
+            // only after the working file's, so a failure anywhere leaves both files as they were.
+            // A connection closed with its transaction uncommitted rolls it back.
+            OleDbTransaction Trans2 = conn2.BeginTransaction();
+            MyCommnad.Transaction = MyCommnad2.Transaction = Trans2;
+            try
+            {
+                // If no row has this file number, ExecuteNonQuery affects zero rows and nothing
+                // signals it. The returned counts are not read.
+                MyCommnad.ExecuteNonQuery();
+                MyCommnad2.ExecuteNonQuery();
 
 
-            // The working database is updated only after both master statements have finished. An
-            // exception from the master updates stops the method before this point.
-            Connection MyConnection = new Connection();
-            OleDbConnection conn = MyConnection.SetMSAccessDataConnection();
+                // The working database is updated only after both master statements have finished. An
+                // exception from the master updates stops the method before this point.
+                Connection MyConnection = new Connection();
+                OleDbConnection conn = MyConnection.SetMSAccessDataConnection();
 
-            // The same command texts are reused rather than rebuilt, so the working file gets
-            // exactly the values and timestamp written to the master file.
-            OleDbCommand MyCommnad3 = new OleDbCommand(CommandText, conn);
-            OleDbCommand MyCommnad4 = new OleDbCommand(CommandText2, conn);
-            conn.Open();
-            MyCommnad3.ExecuteNonQuery();
-            MyCommnad4.ExecuteNonQuery();
-            conn.Close();
+                // The same command texts are reused rather than rebuilt, so the working file gets
+                // exactly the values and timestamp written to the master file.
+                OleDbCommand MyCommnad3 = new OleDbCommand(CommandText, conn);
+                OleDbCommand MyCommnad4 = new OleDbCommand(CommandText2, conn);
+                conn.Open();
+                try
+                {
+                    OleDbTransaction Trans = conn.BeginTransaction();
+                    MyCommnad3.Transaction = MyCommnad4.Transaction = Trans;
+                    MyCommnad3.ExecuteNonQuery();
+                    MyCommnad4.ExecuteNonQuery();
+                    Trans.Commit();
+                }
+                finally
+                {
+                    conn.Close();
+                }
+                Trans2.Commit();
+            }
+            finally
+            {
+                conn2.Close();
+            }
         }
     }
 }

@@ -234,7 +234,9 @@ namespace BeldaZa.DataLayer
                 " AS BONUS_PAID, " +
 
 
-            " (SELECT " +
+            // An employee may have several advance rows in the year: they give one mode (as in
+            // BONUS_MODE), the sum of the advances and the latest payment date.
+            " (SELECT DISTINCT " +
                 " bonus_advance.ba_mode " +
                 " FROM bonus_advance " +
                 " WHERE (bonus_advance.ba_empcode = employee_Info.empinfo_empcode) " +
@@ -243,7 +245,7 @@ namespace BeldaZa.DataLayer
 
 
             " (SELECT " +
-                " bonus_advance.ba_advance " +
+                " SUM(bonus_advance.ba_advance) " +
                 " FROM bonus_advance " +
                 " WHERE (bonus_advance.ba_empcode = employee_Info.empinfo_empcode) " +
                 " AND (bonus_advance.ba_fyear = '" + OBJ.DO_SSI_sheetin_month.Replace("'", "''") + "')) " +
@@ -251,7 +253,7 @@ namespace BeldaZa.DataLayer
 
 
             " (SELECT " +
-                " bonus_advance.ba_pydate " +
+                " MAX(bonus_advance.ba_pydate) " +
                 " FROM bonus_advance " +
                 " WHERE (bonus_advance.ba_empcode = employee_Info.empinfo_empcode) " +
                 " AND (bonus_advance.ba_fyear = '" + OBJ.DO_SSI_sheetin_month.Replace("'", "''") + "')) " +

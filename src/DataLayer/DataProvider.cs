@@ -407,12 +407,11 @@ namespace BeldaZa.DataLayer
             foreach (object value in values)
                 cmd.Parameters.AddWithValue("?", Convert.ToString(value));
 
-            // An exception from Open or ExecuteNonQuery skips Close, because no using or finally
-            // block is shown. The exception then goes to the caller without the master insert
-            // being tried.
+            // An exception from ExecuteNonQuery still closes the connection. The exception then
+            // goes to the caller without the master insert being tried.
             con.Open();
-            cmd.ExecuteNonQuery();
-            con.Close();
+            try { cmd.ExecuteNonQuery(); }
+            finally { con.Close(); }
 
             /// For common DBF file
             Connection con2 = new Connection();
@@ -427,8 +426,8 @@ namespace BeldaZa.DataLayer
             // the same sSQLCmd, so the comp_creationdtime value is the same in both rows even if
             // the two inserts run at different times.
             con_2.Open();
-            cmd_2.ExecuteNonQuery();
-            con_2.Close();
+            try { cmd_2.ExecuteNonQuery(); }
+            finally { con_2.Close(); }
         }
     }
 }

@@ -53,7 +53,7 @@ namespace System.Data.OleDb
     {
         private readonly string commandText;
         private readonly OleDbConnection connection;
-        private readonly OleDbTransaction transaction;
+        public OleDbTransaction Transaction { get; set; }
         public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
 
         public OleDbCommand(string commandText, OleDbConnection connection) : this(commandText, connection, null) { }
@@ -62,13 +62,13 @@ namespace System.Data.OleDb
         {
             this.commandText = commandText;
             this.connection = connection;
-            this.transaction = transaction;
+            Transaction = transaction;
         }
 
         internal SqliteCommand ToSqlite()
         {
             SqliteCommand command = new SqliteCommand(JetSql.ToSqlite(commandText), connection.Sqlite);
-            if (transaction != null) command.Transaction = transaction.Sqlite;
+            if (Transaction != null) command.Transaction = Transaction.Sqlite;
             foreach (object value in Parameters.Values)
             {
                 // Dates are stored as the ISO text that the # literals become.
