@@ -210,7 +210,11 @@ namespace BeldaZa
             }
             catch
             {
-
+                // A row whose cells do not convert (an empty new row) shows no figures, rather
+                // than the previous row's.
+                label17.Text = label2.Text = label68.Text = label38.Text = label40.Text = label4.Text = label64.Text = label44.Text = label50.Text = label101.Text = label107.Text = null;
+                label57.Text = label108.Text = label9.Text = label1.Text = label103.Text = label52.Text = label46.Text = label36.Text = label30.Text = label8.Text = label20.Text = label23.Text = label25.Text = null;
+                label105.Text = label54.Text = label48.Text = label42.Text = label32.Text = label10.Text = label21.Text = label24.Text = label26.Text = null;
             }
              // This try is separate from the one above, so the column handling and the photo still
              // run even if the label updates failed part way.
@@ -497,6 +501,8 @@ namespace BeldaZa
 
             #region Display Employee Photo
 
+            // The photo shown before is let go, with its file, before the next one loads.
+            if (this.pictureBox1.Image != null) this.pictureBox1.Image.Dispose();
             try
             {
                 // The photo file name is built from the document folder, the company database name

@@ -148,14 +148,12 @@ namespace BeldaZa
                                     // branch, while M = 3 and Y = 0 enters it.
                                     if (M != Y || Y == 0)
                                     {
-                                        // An unparsable or zero entry warns the user, clears the
-                                        // row with Null_DGV_Rows, and then removes that row's
-                                        // marker from the duplicate list.
+                                        // An unparsable or zero entry warns the user, removes that
+                                        // row's marker from the duplicate list, and then clears the
+                                        // row with Null_DGV_Rows.
                                         if (M == 0)
                                         {
                                             MessageBox.Show("Please check Month & Year.", SoftHR_MDIParent.Heading_Message);
-
-                                            Null_DGV_Rows();
 
                                             try
                                             {
@@ -165,17 +163,18 @@ namespace BeldaZa
                                                 // would skip the item after each one removed.
                                                 for (I = Check_EmpCode_Month_Doubling.Items.Count - 1; I > -1; I--)
                                                 {
-                                                    // A marker is the column 11 text, then " =+= ", then
+                                                    // A marker is the column 86 text (the row's earlier
+                                                    // employee), then " =+= ", then
                                                     // a date built as day 25 of the month in column 3
                                                     // and the year in column 4, formatted with
                                                     // SA_Company_Date_Format. For example, column 3 = 4
                                                     // and column 4 = 2012 give the date text for
-                                                    // "25/4/2012". The match uses Contains, not
-                                                    // equality. Convert.ToDateTime parses "25/m/y" under
+                                                    // "25/4/2012". The match uses equality. Convert.ToDateTime
+                                                    // parses "25/m/y" under
                                                     // the current culture, so a month-first culture
                                                     // throws here. The empty catch then leaves the list
                                                     // unchanged.
-                                                    if (Check_EmpCode_Month_Doubling.Items[I].ToString().Contains(dgView1.Rows[dgView1.CurrentRow.Index].Cells[11].Value.ToString() + " =+= " + Convert.ToDateTime("25/" + dgView1.Rows[dgView1.CurrentRow.Index].Cells[3].Value.ToString() + "/" + dgView1.Rows[dgView1.CurrentRow.Index].Cells[4].Value.ToString()).ToString(SoftHR_MDIParent.SA_Company_Date_Format )))
+                                                    if (Check_EmpCode_Month_Doubling.Items[I].ToString() == (dgView1.Rows[dgView1.CurrentRow.Index].Cells[86].Value.ToString() + " =+= " + Convert.ToDateTime("25/" + dgView1.Rows[dgView1.CurrentRow.Index].Cells[3].Value.ToString() + "/" + dgView1.Rows[dgView1.CurrentRow.Index].Cells[4].Value.ToString()).ToString(SoftHR_MDIParent.SA_Company_Date_Format )))
                                                     {
                                                         Check_EmpCode_Month_Doubling.Items.RemoveAt(I);
                                                     }
@@ -188,6 +187,7 @@ namespace BeldaZa
                                             {
                                             }
 
+                                            Null_DGV_Rows();
                                         }
                                         else
                                         {
@@ -656,16 +656,15 @@ namespace BeldaZa
                                 try
                                 {
                                     // Day columns 57 to 63 are formatted to one decimal with
-                                    // SA_StringRoundof_1Digit. DayCalculate runs only when the
-                                    // conversion succeeds. On bad input the cell becomes "0.0" but
-                                    // the days are not recalculated, so derived values keep their
-                                    // old result until another day cell is validated.
+                                    // SA_StringRoundof_1Digit, then DayCalculate runs. On bad input
+                                    // the cell becomes "0.0" and the days are recalculated with it.
                                     dgView1.CurrentRow.Cells[57].Value = Convert.ToDouble(dgView1.CurrentRow.Cells[57].Value).ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit);
                                     DayCalculate();
                                 }
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[57].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -682,6 +681,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[58].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -698,6 +698,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[59].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -714,6 +715,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[60].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -730,6 +732,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[61].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -746,6 +749,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[62].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;
@@ -762,6 +766,7 @@ namespace BeldaZa
                                 catch
                                 {
                                     dgView1.CurrentRow.Cells[63].Value = "0.0"; 
+                                    DayCalculate();
                                 }
                             }
                             break;

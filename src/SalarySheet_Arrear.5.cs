@@ -87,18 +87,16 @@ namespace BeldaZa
                 if (Check_EmpCode_Month_Doubling.Items.Contains(NewEmpCode + " =+= " + (Convert.ToDateTime("25/" + dgView1.CurrentRow.Cells[3].Value.ToString() + "/" + dgView1.CurrentRow.Cells[4].Value.ToString())).ToString(SoftHR_MDIParent.SA_Company_Date_Format)))
                 {
                     MessageBox.Show(SoftHR_MDIParent.Message_EmpCodeDoubling, "Emp.Code Doubling", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // The row is blanked before the loop below, which reads cells 3, 4 and 11 of
-                    // the same row. Any exception there is swallowed by the empty catch.
-                    Null_DGV_Rows();
-
+                    // The loop below reads cells 3, 4 and 86 (the row's earlier employee) before
+                    // the row is blanked. On a row with no earlier employee it throws, and the
+                    // empty catch swallows that.
                     try
                     {
                         for (int i = Check_EmpCode_Month_Doubling.Items.Count - 1; i > -1; i--)
                         {
-                            // Matching uses Contains on each stored key rather than equality, and
-                            // the loop runs backwards so RemoveAt does not shift the indexes still
-                            // to be visited.
-                            if (Check_EmpCode_Month_Doubling.Items[i].ToString().Contains(dgView1.CurrentRow.Cells[11].Value.ToString() + " =+= " + (Convert.ToDateTime("25/" + dgView1.CurrentRow.Cells[3].Value.ToString() + "/" + dgView1.CurrentRow.Cells[4].Value.ToString())).ToString(SoftHR_MDIParent.SA_Company_Date_Format)))
+                            // Matching uses equality on each stored key, and the loop runs
+                            // backwards so RemoveAt does not shift the indexes still to be visited.
+                            if (Check_EmpCode_Month_Doubling.Items[i].ToString() == (dgView1.CurrentRow.Cells[86].Value.ToString() + " =+= " + (Convert.ToDateTime("25/" + dgView1.CurrentRow.Cells[3].Value.ToString() + "/" + dgView1.CurrentRow.Cells[4].Value.ToString())).ToString(SoftHR_MDIParent.SA_Company_Date_Format)))
                             {
                                 Check_EmpCode_Month_Doubling.Items.RemoveAt(i);
                             }
@@ -107,11 +105,14 @@ namespace BeldaZa
                     }
                     catch
                     { }
+                    Null_DGV_Rows();
                 }
                 else
                 {
                     // The key is recorded before the row is filled, so a later entry of the same
-                    // code for the same month and year is caught by the check above.
+                    // code for the same month and year is caught by the check above. The key of
+                    // the row's earlier employee (cell 86) goes, so that one can be entered again.
+                    Check_EmpCode_Month_Doubling.Items.Remove(dgView1.CurrentRow.Cells[86].Value + " =+= " + (Convert.ToDateTime("25/" + dgView1.CurrentRow.Cells[3].Value.ToString() + "/" + dgView1.CurrentRow.Cells[4].Value.ToString())).ToString(SoftHR_MDIParent.SA_Company_Date_Format));
                     Check_EmpCode_Month_Doubling.Items.Add(dgView1.CurrentRow.Cells[11].Value.ToString() + " =+= " + (Convert.ToDateTime("25/" + dgView1.CurrentRow.Cells[3].Value.ToString() + "/" + dgView1.CurrentRow.Cells[4].Value.ToString())).ToString(SoftHR_MDIParent.SA_Company_Date_Format));
 
 
@@ -315,13 +316,14 @@ namespace BeldaZa
                 {
                     // Payable basic is the basic salary divided by the month's length, times the
                     // payable days. For example, 30000 / 31 × 20 = 19354.838..., which rounds away
-                    // from zero to 19354.84 at two places. Nothing is written when payable days
-                    // are zero or less, so the cell keeps its previous value.
+                    // from zero to 19354.84 at two places. Payable days of zero or less give 0.00.
                     dgView1.CurrentRow.Cells[70].Value = Math.Round(((Convert.ToDouble(dgView1.CurrentRow.Cells[22].Value)
                         / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString()))
                         ) * Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value))
                         , SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
+                else
+                    dgView1.CurrentRow.Cells[70].Value = "0.00";
             }
             catch
             {
@@ -409,6 +411,8 @@ namespace BeldaZa
                 {
                     if (_salary > 0)
                         dgView1.CurrentRow.Cells[72].Value = Math.Round((_salary * _hrarate) / 100, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    else
+                        dgView1.CurrentRow.Cells[72].Value = "0.00";
                 }
             }
             else
@@ -423,6 +427,8 @@ namespace BeldaZa
                 {
                     if (_payabledays > 0)
                         dgView1.CurrentRow.Cells[72].Value = Math.Round(_hrarate / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    else
+                        dgView1.CurrentRow.Cells[72].Value = "0.00";
                 }
             }
             dgView1_CellEnter_84_payable_totalamt();
@@ -446,6 +452,8 @@ namespace BeldaZa
             {
                 if (_colvalue > 0)
                     dgView1.CurrentRow.Cells[73].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                else
+                    dgView1.CurrentRow.Cells[73].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -467,6 +475,8 @@ namespace BeldaZa
             {
                 if (_colvalue > 0)
                     dgView1.CurrentRow.Cells[74].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                else
+                    dgView1.CurrentRow.Cells[74].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -487,6 +497,8 @@ namespace BeldaZa
             {
                 if (_colvalue > 0)
                     dgView1.CurrentRow.Cells[75].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                else
+                    dgView1.CurrentRow.Cells[75].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }

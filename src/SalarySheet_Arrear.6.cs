@@ -744,6 +744,10 @@ namespace BeldaZa
             // 708.
             DialogResult MessageResult = System.Windows.Forms.DialogResult.Yes;
 
+            // The wait cursor is cleared before the modal prompts so the user sees a normal
+            // pointer while answering, and it stays cleared when a warning is declined.
+            this.Cursor = Cursors.Default;
+
             if (I == 0)
             {
                 MessageResult = MessageBox.Show("We could not find a single record in this sheet, do you want to continue ? \n\n\n\n" +
@@ -770,10 +774,6 @@ namespace BeldaZa
             // warnings.
             if (MessageResult == System.Windows.Forms.DialogResult.Yes)
             {
-                // The wait cursor is cleared before the modal prompt so the user sees a normal
-                // pointer while answering.
-                this.Cursor = Cursors.Default;
-
                 // J includes unchecked rows as well as rows that failed, so "missing" here means
                 // any row not saved.
                 DialogResult MBoxResult =  MessageBox.Show(("We have found " + J + " Records missing and \n" +

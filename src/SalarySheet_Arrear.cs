@@ -55,7 +55,8 @@ namespace BeldaZa
                 else if (DataProvider.Get_ArrearDate_in_SalarySheet_Date(Convert.ToDateTime(dtPicker1.Value.ToString(SoftHR_MDIParent.SA_Company_Date_Format))).Length > 0)
                 {
                     System.Windows.Forms.MessageBox.Show("SORRY, You have already issue salary, So you can't use this.", SoftHR_MDIParent.Heading_Message);
-                    dtPicker1.Focus();
+                    button1.Enabled = false;
+                    ntBox1.Focus();
                 }
                 else
                 {

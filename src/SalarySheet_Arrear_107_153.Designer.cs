@@ -35,6 +35,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[76].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -70,6 +72,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[77].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -105,6 +109,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[78].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -140,6 +146,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[79].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -175,6 +183,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[80].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -210,6 +220,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[81].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -245,6 +257,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[82].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }
@@ -280,6 +294,8 @@ namespace BeldaZa
                 {
                     dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
                 }
+                else
+                    dgView1.CurrentRow.Cells[83].Value = "0.00";
             }
             dgView1_CellEnter_84_payable_totalamt();
         }

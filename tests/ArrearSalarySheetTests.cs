@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -46,12 +47,15 @@ namespace BeldaZa.Tests
         public void A_month_whose_salary_is_made_is_refused()
         {
             Salary_Row("1", "2024-07-25");
-            SalarySheet_Arrear form = null;
+            SalarySheet_Arrear form = Open("09-2024");
+            Assert.True(Get<Button>(form, "button1").Enabled);
+            Get<TextBox>(form, "ntBox1").Text = "07-2024";
 
-            List<string> said = Dialogs.Answering(() => form = Open("07-2024"));
+            List<string> said = Dialogs.Answering(() => Call(form, "ntBox1_Leave", EventArgs.Empty));
 
             Assert.Equal(new[] { "SORRY, You have already issue salary, So you can't use this." }, said);
             Assert.Equal(1, Grid(form).Rows.Count);
+            Assert.False(Get<Button>(form, "button1").Enabled);
             form.Close();
         }
 
@@ -61,6 +65,8 @@ namespace BeldaZa.Tests
             foreach (string month in new[] { "2024-06-25", "2024-07-25", "2024-08-25" })
                 Salary_Row("1", month);
             Salary_Row("2", "2024-07-25");
+            using (Bitmap photo = new Bitmap(4, 4))
+                photo.Save(SoftHR_MDIParent.Supporting_Docs_Address + "FIRM01_7_EMP_101.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             SalarySheet_Arrear form = Open("09-2024", true);
 
             Load_Range(form);
@@ -69,6 +75,14 @@ namespace BeldaZa.Tests
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal(new object[] { true, "September", "July", "2024", "101", "25000.00", "20.0", "0.00", "1", "25000" }, new[] { 0, 1, 3, 4, 11, 22, 63, 84, 85, 87 }.Select(i => grid.Rows[0].Cells[i].Value));
             Assert.Equal("August", grid.Rows[1].Cells[3].Value);
+
+            // The employee's photo shows, and the one shown before is let go on each move.
+            PictureBox picture = Get<PictureBox>(form, "pictureBox1");
+            grid.CurrentCell = grid.Rows[0].Cells[12];
+            Image shown = picture.Image;
+            grid.CurrentCell = grid.Rows[1].Cells[12];
+            Assert.NotNull(picture.Image);
+            Assert.Throws<ArgumentException>(() => shown.Width);
             form.Close();
         }
 
@@ -85,6 +99,11 @@ namespace BeldaZa.Tests
 
             Enter(form, row, 25, "3100");
             Assert.Equal(new object[] { "2000.00", "21354.84" }, new[] { 71, 84 }.Select(i => row.Cells[i].Value));
+
+            // The row's figures go with it: an empty new row shows none.
+            Assert.Equal("101", Get<Label>(form, "label2").Text);
+            Grid(form).CurrentCell = Grid(form).Rows[Grid(form).NewRowIndex].Cells[12];
+            Assert.Equal(new[] { "", "", "" }, new[] { "label2", "label68", "label103" }.Select(l => Get<Label>(form, l).Text));
             form.Close();
         }
 
@@ -97,6 +116,12 @@ namespace BeldaZa.Tests
             Enter(form, row, 11, "101");
 
             Assert.Equal(new object[] { "1", "101", "Asha Rao", "D/o Mohan", "Accounts", "Clerk", "25000.00", "0", "101", "25000" }, new[] { 10, 11, 12, 13, 15, 16, 22, 85, 86, 87 }.Select(i => row.Cells[i].Value));
+
+            // Given another code, the row frees its earlier one for the month.
+            Enter(form, row, 11, "102");
+            DataGridViewRow other = New_Row(form);
+            Assert.Empty(Dialogs.Answering(() => Enter(form, other, 11, "101")));
+            Assert.Equal(new object[] { "102", "101" }, new[] { row.Cells[11].Value, other.Cells[11].Value });
             form.Close();
         }
 
