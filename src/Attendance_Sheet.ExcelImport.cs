@@ -55,12 +55,12 @@ namespace BeldaZa
                     // then has a value.
                     if (xlWorkSheet.Cells[i, 2].Value != null)
                     {
-                        N.DO_Emp_EmployeeCode = xlWorkSheet.Cells[i, 2].Value.ToString().ToString();
+                        N.DO_Emp_EmployeeCode = xlWorkSheet.Cells[i, 2].Value.ToString();
                         DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByEmpCode(N);
                     }
                     else
                     {
-                        N.DO_Emp_Biometrics_ID = xlWorkSheet.Cells[i, 1].Value.ToString().ToString();
+                        N.DO_Emp_Biometrics_ID = xlWorkSheet.Cells[i, 1].Value.ToString();
                         DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByBioMetricsID(N);
                     }
 

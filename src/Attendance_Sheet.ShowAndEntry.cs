@@ -384,10 +384,10 @@ namespace BeldaZa
 
                                                         if (Soft_Setting.InputBoxSV("AADHAAR Info ?", (Emp_EmployeeCode_Data.Rows[0]["empinfo_empname"].ToString().Trim() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_surname"].ToString()).Trim() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_sonof"].ToString() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_fname"].ToString(), ref reason) == DialogResult.OK)
                                                         {
-                                                            if (reason.ToString().Length > 0)
+                                                            if (reason.Length > 0)
                                                             {
                                                                 dataObject.DO_Emp_EmployeeCode = DGV_EmpCode.ToString();
-                                                                dataObject.DO_EmpKYC_Aadhar_No = reason.ToString();
+                                                                dataObject.DO_EmpKYC_Aadhar_No = reason;
                                                                 dataObject.DO_EmpKYC_Aadhar_Name = (Emp_EmployeeCode_Data.Rows[0]["empinfo_empname"].ToString().Trim() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_surname"].ToString()).Trim();
                                                                 dataObject.DO_EmpKYC_Aadhar_Remarks = "Aadhaar Number Update through Salary Sheet.";
 
@@ -410,10 +410,10 @@ namespace BeldaZa
 
                                                         if (Soft_Setting.InputBoxSV("UAN ?", Emp_EmployeeCode_Data.Rows[0]["empinfo_empname"].ToString() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_surname"].ToString() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_sonof"].ToString() + " " + Emp_EmployeeCode_Data.Rows[0]["empinfo_fname"].ToString(), ref reason) == DialogResult.OK)
                                                         {
-                                                            if (reason.ToString().Length > 0)
+                                                            if (reason.Length > 0)
                                                             {
                                                                 dataObject.DO_Emp_EmployeeCode = DGV_EmpCode.ToString();
-                                                                dataObject.DO_Emp_UAN = reason.ToString();
+                                                                dataObject.DO_Emp_UAN = reason;
 
                                                                 DataProvider.Update_Employee_UAN_Info(dataObject);
                                                                 MessageBox.Show("UAN Information update successfully.");

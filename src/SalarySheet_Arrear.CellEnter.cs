@@ -17,146 +17,146 @@ namespace BeldaZa
                 // Column 0 is compared with the text of the boolean true, so only a ticked row
                 // whose value reads "True" takes this branch. A null value throws here, and the
                 // outer catch then skips every label update below.
-                if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                 {
                     // Payable Columns ***********
 
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[64].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[63].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[62].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[61].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[60].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[59].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[58].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[57].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[50].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[48].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[46].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[44].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[42].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[40].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[38].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[36].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[34].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[32].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[30].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[28].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[26].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[25].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[24].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[23].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[22].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[64].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[63].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[62].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[61].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[60].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[59].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[58].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[57].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[50].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[48].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[46].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[44].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[42].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[40].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[38].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[36].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[34].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[32].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[30].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[28].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[26].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[25].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[24].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[23].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[22].ReadOnly = false;
 
                     // Doc No and Date
 
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[4].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[3].ReadOnly = false;
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[1].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[11].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[4].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[3].ReadOnly = false;
+                    this.dgView1.CurrentRow.Cells[1].ReadOnly = false;
 
                     // A row flagged "1" in column 85 has its doc no and dates (11, 4, 3) and
                     // column 63 locked again. Columns 57 to 62 stay editable, so only these four
                     // cells change compared with an unflagged ticked row.
-                    if (((DataGridView)this.dgView1).CurrentRow.Cells[85].Value.ToString() == "1")
+                    if (this.dgView1.CurrentRow.Cells[85].Value.ToString() == "1")
                     {
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = true;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[4].ReadOnly = true;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[3].ReadOnly = true;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[63].ReadOnly = true;
+                        this.dgView1.CurrentRow.Cells[11].ReadOnly = true;
+                        this.dgView1.CurrentRow.Cells[4].ReadOnly = true;
+                        this.dgView1.CurrentRow.Cells[3].ReadOnly = true;
+                        this.dgView1.CurrentRow.Cells[63].ReadOnly = true;
 
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[62].ReadOnly = false;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[61].ReadOnly = false;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[60].ReadOnly = false;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[59].ReadOnly = false;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[58].ReadOnly = false;
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[57].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[62].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[61].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[60].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[59].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[58].ReadOnly = false;
+                        this.dgView1.CurrentRow.Cells[57].ReadOnly = false;
                     }
                 }
                 else
-                    for (int i = 1; i < ((DataGridView)this.dgView1).Columns.Count; i++)
+                    for (int i = 1; i < this.dgView1.Columns.Count; i++)
                     {
-                        ((DataGridView)this.dgView1).CurrentRow.Cells[i].ReadOnly = true;
+                        this.dgView1.CurrentRow.Cells[i].ReadOnly = true;
                     }
 
                 // The row number is shown one-based, so the first row shows "#1".
-                label17.Text = "#" + (((DataGridView)this.dgView1).CurrentRow.Index + 1).ToString().Trim();
+                label17.Text = "#" + (this.dgView1.CurrentRow.Index + 1).ToString().Trim();
 
                 // Appending string.Empty shows a null cell as blank instead of throwing.
-                label2.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[11].Value + string.Empty;
+                label2.Text = this.dgView1.CurrentRow.Cells[11].Value + string.Empty;
 
-                label68.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[12].Value + string.Empty;
-                label38.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[13].Value + string.Empty;
+                label68.Text = this.dgView1.CurrentRow.Cells[12].Value + string.Empty;
+                label38.Text = this.dgView1.CurrentRow.Cells[13].Value + string.Empty;
 
-                label40.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[16].Value + string.Empty;
+                label40.Text = this.dgView1.CurrentRow.Cells[16].Value + string.Empty;
 
-                label4.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[14].Value + string.Empty;
-                label64.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[15].Value + string.Empty;
+                label4.Text = this.dgView1.CurrentRow.Cells[14].Value + string.Empty;
+                label64.Text = this.dgView1.CurrentRow.Cells[15].Value + string.Empty;
 
                 //  Total Days 
 
                 double TotalDays = 0, PayDays = 0; ;
                 // Column 57 is shown as it is and is not part of TotalDays.
-                label44.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[57].Value + string.Empty;
+                label44.Text = this.dgView1.CurrentRow.Cells[57].Value + string.Empty;
                 try
                 {
                     // Each day column is parsed in its own try, so a blank or non-numeric cell
                     // counts as zero instead of aborting the sum. For example, 26 in column 58 and
                     // 4 in column 59 show as "30.0".
-                    TotalDays = TotalDays + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[58].Value);
+                    TotalDays = TotalDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[58].Value);
                 }
                 catch
                 { }
                 try
                 {
-                    TotalDays = TotalDays + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[59].Value);
+                    TotalDays = TotalDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[59].Value);
                 }
                 catch
                 { }
                 label50.Text = TotalDays.ToString("0.0");
-                label101.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[60].Value + string.Empty;
-                label107.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[61].Value + string.Empty;
-                label57.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[62].Value + string.Empty;
-                label108.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[63].Value + string.Empty;
+                label101.Text = this.dgView1.CurrentRow.Cells[60].Value + string.Empty;
+                label107.Text = this.dgView1.CurrentRow.Cells[61].Value + string.Empty;
+                label57.Text = this.dgView1.CurrentRow.Cells[62].Value + string.Empty;
+                label108.Text = this.dgView1.CurrentRow.Cells[63].Value + string.Empty;
 
-                label9.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[4].Value + string.Empty;
-                label1.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[3].Value + string.Empty;
+                label9.Text = this.dgView1.CurrentRow.Cells[4].Value + string.Empty;
+                label1.Text = this.dgView1.CurrentRow.Cells[3].Value + string.Empty;
 
-                label103.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[22].Value + string.Empty;
-                if (Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[23].Value) > 0)
+                label103.Text = this.dgView1.CurrentRow.Cells[22].Value + string.Empty;
+                if (Convert.ToDouble(this.dgView1.CurrentRow.Cells[23].Value) > 0)
                 {
-                    label52.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[23].Value + string.Empty + " %";
+                    label52.Text = this.dgView1.CurrentRow.Cells[23].Value + string.Empty + " %";
                 }
                 else
                 {
-                    label52.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[25].Value + string.Empty;
+                    label52.Text = this.dgView1.CurrentRow.Cells[25].Value + string.Empty;
                     PayDays = PayDays + Convert.ToDouble(label52.Text);
                 }
                 // This follows the same rule as above: a positive column 26 is shown as a
                 // percentage, otherwise column 28 is shown as an amount and added to PayDays.
-                if (Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[26].Value) > 0)
+                if (Convert.ToDouble(this.dgView1.CurrentRow.Cells[26].Value) > 0)
                 {
-                    label46.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[26].Value + string.Empty + " %";
+                    label46.Text = this.dgView1.CurrentRow.Cells[26].Value + string.Empty + " %";
                 }
                 else
                 {
-                    label46.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[28].Value + string.Empty;
+                    label46.Text = this.dgView1.CurrentRow.Cells[28].Value + string.Empty;
                     PayDays = PayDays + Convert.ToDouble(label46.Text);
                 }
 
-                label36.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[30].Value + string.Empty;
-                label30.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[32].Value + string.Empty;
-                label8.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[44].Value + string.Empty;
+                label36.Text = this.dgView1.CurrentRow.Cells[30].Value + string.Empty;
+                label30.Text = this.dgView1.CurrentRow.Cells[32].Value + string.Empty;
+                label8.Text = this.dgView1.CurrentRow.Cells[44].Value + string.Empty;
 
-                label20.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[42].Value + string.Empty;
+                label20.Text = this.dgView1.CurrentRow.Cells[42].Value + string.Empty;
 
                 double TotalEarned = 0;
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[34].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[36].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[38].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[40].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[46].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[48].Value + string.Empty);
-                TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[50].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[34].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[36].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[38].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[40].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[46].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[48].Value + string.Empty);
+                TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[50].Value + string.Empty);
                 label23.Text = TotalEarned.ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
 
 
@@ -172,31 +172,31 @@ namespace BeldaZa
                     // The payable block is filled only when column 70 is positive. Otherwise, or
                     // when any cell in the block fails to convert, all of its labels are blanked
                     // together, so no stale figures from another row remain.
-                    if (Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[70].Value) > 0)
+                    if (Convert.ToDouble(this.dgView1.CurrentRow.Cells[70].Value) > 0)
                     {
 
-                        label105.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[70].Value + string.Empty;
-                        label54.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[71].Value + string.Empty;
-                        label48.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[72].Value + string.Empty;
-                        label42.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[73].Value + string.Empty;
-                        label32.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[74].Value + string.Empty;
-                        label10.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[80].Value + string.Empty;
-                        label21.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[79].Value + string.Empty;
+                        label105.Text = this.dgView1.CurrentRow.Cells[70].Value + string.Empty;
+                        label54.Text = this.dgView1.CurrentRow.Cells[71].Value + string.Empty;
+                        label48.Text = this.dgView1.CurrentRow.Cells[72].Value + string.Empty;
+                        label42.Text = this.dgView1.CurrentRow.Cells[73].Value + string.Empty;
+                        label32.Text = this.dgView1.CurrentRow.Cells[74].Value + string.Empty;
+                        label10.Text = this.dgView1.CurrentRow.Cells[80].Value + string.Empty;
+                        label21.Text = this.dgView1.CurrentRow.Cells[79].Value + string.Empty;
 
                         // TotalEarned is reused here for the payable side, summing columns 75 to
                         // 78 and 81 to 83. Columns 79 and 80 are shown separately and are left out
                         // of this sum.
                         TotalEarned = 0;
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[75].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[76].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[77].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[78].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[81].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[82].Value + string.Empty);
-                        TotalEarned = TotalEarned + Convert.ToDouble(((DataGridView)this.dgView1).CurrentRow.Cells[83].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[75].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[76].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[77].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[78].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[81].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[82].Value + string.Empty);
+                        TotalEarned = TotalEarned + Convert.ToDouble(this.dgView1.CurrentRow.Cells[83].Value + string.Empty);
                         label24.Text = TotalEarned.ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
 
-                        label26.Text = ((DataGridView)this.dgView1).CurrentRow.Cells[84].Value + string.Empty;
+                        label26.Text = this.dgView1.CurrentRow.Cells[84].Value + string.Empty;
                     }
                     else
                     {
@@ -222,58 +222,58 @@ namespace BeldaZa
             {
                 // An empty column 0 is filled with the one-based row number. That value is not
                 // "True", so the tick checks below treat such a row as unticked.
-                if ((((DataGridView)this.dgView1).CurrentRow.Cells[0].Value + string.Empty).Length == 0)
+                if ((this.dgView1.CurrentRow.Cells[0].Value + string.Empty).Length == 0)
                 {
-                    ((DataGridView)this.dgView1).CurrentRow.Cells[0].Value = (((DataGridView)this.dgView1).CurrentRow.Index + 1).ToString();
+                    this.dgView1.CurrentRow.Cells[0].Value = (this.dgView1.CurrentRow.Index + 1).ToString();
                 }
                 // What happens next depends on the column being entered. Columns not listed here
                 // get no extra handling.
-                switch (((DataGridView)this.dgView1).CurrentCell.ColumnIndex)
+                switch (this.dgView1.CurrentCell.ColumnIndex)
                 {
                     case 11: //Doc No
 
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             try
                             {
                                 // On a row flagged "1" in column 85, the doc no stays read-only.
                                 // Otherwise it becomes editable only when both column 3 and column
                                 // 4 hold text. If the check throws, the cell is left editable.
-                                if ((((DataGridView)this.dgView1).CurrentRow.Cells[85].Value + string.Empty) == "1")
+                                if ((this.dgView1.CurrentRow.Cells[85].Value + string.Empty) == "1")
                                 {
-                                    ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = true;
+                                    this.dgView1.CurrentRow.Cells[11].ReadOnly = true;
                                 }
                                 else
                                 {
-                                    if (((DataGridView)this.dgView1).CurrentRow.Cells[3].Value + string.Empty != string.Empty && ((DataGridView)this.dgView1).CurrentRow.Cells[4].Value + string.Empty != string.Empty)
+                                    if (this.dgView1.CurrentRow.Cells[3].Value + string.Empty != string.Empty && this.dgView1.CurrentRow.Cells[4].Value + string.Empty != string.Empty)
                                     {
-                                        ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = false;
+                                        this.dgView1.CurrentRow.Cells[11].ReadOnly = false;
                                     }
                                     else
                                     {
-                                        ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = true;
+                                        this.dgView1.CurrentRow.Cells[11].ReadOnly = true;
                                     }
                                 }
                             }
                             catch
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[11].ReadOnly = false;
+                                this.dgView1.CurrentRow.Cells[11].ReadOnly = false;
                             }
                         }
                         break;
 
                     case 22:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // When the same column is re-entered on the same employee (matched by
                             // the code in column 10), the last stored amount is written back into
                             // the cell. A different employee or a different column leaves the cell
                             // as it is.
-                            if (LastColumnInd == 22 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 22 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -282,12 +282,12 @@ namespace BeldaZa
 
                     case 23:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 23.
-                            if (LastColumnInd == 23 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 23 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -296,12 +296,12 @@ namespace BeldaZa
 
                     case 24:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 24.
-                            if (LastColumnInd == 24 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 24 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -310,12 +310,12 @@ namespace BeldaZa
 
                     case 26:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 26.
-                            if (LastColumnInd == 26 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 26 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -324,12 +324,12 @@ namespace BeldaZa
 
                     case 30:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 30.
-                            if (LastColumnInd == 30 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 30 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -338,12 +338,12 @@ namespace BeldaZa
 
                     case 32:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 32.
-                            if (LastColumnInd == 32 && Convert.ToInt32(((DataGridView)this.dgView1).CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 32 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
                             {
-                                ((DataGridView)this.dgView1).CurrentRow.Cells[LastColumnInd].Value = LastAmount.ToString();
+                                this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
                             }
                         }
@@ -354,7 +354,7 @@ namespace BeldaZa
                     // rows.
                     case 70:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_70_payable_basicsalary();
                         }
@@ -363,7 +363,7 @@ namespace BeldaZa
 
                     case 71:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_71_payable_Dearlessamt();
                         }
@@ -372,7 +372,7 @@ namespace BeldaZa
 
                     case 72:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_72_payable_hraamt();
                         }
@@ -381,7 +381,7 @@ namespace BeldaZa
 
                     case 73:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_73_payable_convamt();
                         }
@@ -390,7 +390,7 @@ namespace BeldaZa
 
                     case 74:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_74_payable_medicalamt();
                         }
@@ -399,7 +399,7 @@ namespace BeldaZa
 
                     case 75:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_75_payable_maintamt();
                         }
@@ -408,7 +408,7 @@ namespace BeldaZa
 
                     case 76:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_76_payable_teaamt();
                         }
@@ -417,7 +417,7 @@ namespace BeldaZa
 
                     case 77:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_77_payable_washingamt();
                         }
@@ -426,7 +426,7 @@ namespace BeldaZa
 
                     case 78:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_78_payable_specialamt();
                         }
@@ -435,7 +435,7 @@ namespace BeldaZa
 
                     case 79:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_79_payable_nightamt();
                         }
@@ -444,7 +444,7 @@ namespace BeldaZa
 
                     case 80:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_80_payable_phoneamt();
                         }
@@ -453,7 +453,7 @@ namespace BeldaZa
 
                     case 81:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_81_payable_milkamt();
                         }
@@ -462,7 +462,7 @@ namespace BeldaZa
 
                     case 82:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_82_payable_choiceamt();
                         }
@@ -471,7 +471,7 @@ namespace BeldaZa
 
                     case 83:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_83_payable_otheramt();
                         }
@@ -480,7 +480,7 @@ namespace BeldaZa
 
                     case 84:
 
-                        if (((DataGridView)this.dgView1).CurrentRow.Cells[0].Value.ToString() == true.ToString())
+                        if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             dgView1_CellEnter_84_payable_totalamt();
                         }
@@ -508,20 +508,20 @@ namespace BeldaZa
                 // The photo file name is built from the document folder, the company database name
                 // and file number, "_EMP_", the column 11 value and ".jpg". The row shows a photo
                 // only if that exact file exists.
-                if (File.Exists(SoftHR_MDIParent.Supporting_Docs_Address + SoftHR_MDIParent.SA_Company_DataBaseFile_Name.ToString() + "_" + SoftHR_MDIParent.SA_Company_FileNo.ToString() + "_EMP_" + ((DataGridView)this.dgView1).CurrentRow.Cells[11].Value.ToString() + ".jpg"))
+                if (File.Exists(SoftHR_MDIParent.Supporting_Docs_Address + SoftHR_MDIParent.SA_Company_DataBaseFile_Name.ToString() + "_" + SoftHR_MDIParent.SA_Company_FileNo.ToString() + "_EMP_" + this.dgView1.CurrentRow.Cells[11].Value.ToString() + ".jpg"))
                 {
                     // Image.FromFile keeps the file open for as long as the image is alive.
-                    this.pictureBox1.Image = (Image)Image.FromFile(SoftHR_MDIParent.Supporting_Docs_Address + SoftHR_MDIParent.SA_Company_DataBaseFile_Name.ToString() + "_" + SoftHR_MDIParent.SA_Company_FileNo.ToString() + "_EMP_" + ((DataGridView)this.dgView1).CurrentRow.Cells[11].Value.ToString() + ".jpg");
+                    this.pictureBox1.Image = Image.FromFile(SoftHR_MDIParent.Supporting_Docs_Address + SoftHR_MDIParent.SA_Company_DataBaseFile_Name.ToString() + "_" + SoftHR_MDIParent.SA_Company_FileNo.ToString() + "_EMP_" + this.dgView1.CurrentRow.Cells[11].Value.ToString() + ".jpg");
                     this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
                 else
-                    this.pictureBox1.Image = (Image)null;
+                    this.pictureBox1.Image = null;
             }
             catch
             {
                 // Any failure, such as a null column 11 or an unreadable image, clears the picture
                 // instead of leaving the previous employee's photo on screen.
-                this.pictureBox1.Image = (Image)null;
+                this.pictureBox1.Image = null;
             }
             #endregion
         }

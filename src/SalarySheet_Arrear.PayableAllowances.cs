@@ -27,13 +27,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[76].Value = "0.00";
@@ -64,13 +64,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[77].Value = "0.00";
@@ -101,13 +101,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[78].Value = "0.00";
@@ -138,13 +138,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[79].Value = "0.00";
@@ -175,13 +175,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[80].Value = "0.00";
@@ -212,13 +212,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[81].Value = "0.00";
@@ -249,13 +249,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[82].Value = "0.00";
@@ -286,13 +286,13 @@ namespace BeldaZa
             }
             if (payamt > 0)
             {
-                dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit).ToString();
+                    dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[83].Value = "0.00";

@@ -956,16 +956,16 @@ namespace BeldaZa
 
             BusinessLayer.DataObject Request = new BusinessLayer.DataObject();         //Create Object
 
-            Request.DO_Emp_EmpName = ctBox1.Text.ToString().Trim();
-            Request.DO_Emp_FatherName = ctBox2.Text.ToString().Trim();
-            Request.DO_Emp_CurrentAddress = ctBox3.Text.ToString().Trim();
-            Request.DO_Emp_CurrentState = ctBox4.Text.ToString().Trim();
-            Request.DO_Emp_DepttName = ctBox5.Text.ToString().Trim();
-            Request.DO_Emp_DesigName = ctBox6.Text.ToString().Trim();
-            Request.DO_Emp_GenderName = cbBox1.Text.ToString().Trim();
-            Request.DO_Emp_ReligionName = cbBox2.Text.ToString().Trim();
-            Request.DO_Emp_CastName = cbBox3.Text.ToString().Trim();
-            Request.DO_Emp_EmpType = cbBox4.Text.ToString().Trim();
+            Request.DO_Emp_EmpName = ctBox1.Text.Trim();
+            Request.DO_Emp_FatherName = ctBox2.Text.Trim();
+            Request.DO_Emp_CurrentAddress = ctBox3.Text.Trim();
+            Request.DO_Emp_CurrentState = ctBox4.Text.Trim();
+            Request.DO_Emp_DepttName = ctBox5.Text.Trim();
+            Request.DO_Emp_DesigName = ctBox6.Text.Trim();
+            Request.DO_Emp_GenderName = cbBox1.Text.Trim();
+            Request.DO_Emp_ReligionName = cbBox2.Text.Trim();
+            Request.DO_Emp_CastName = cbBox3.Text.Trim();
+            Request.DO_Emp_EmpType = cbBox4.Text.Trim();
             // Status filter: "1" for Active, "0" for Inactive, and an empty string for Both
             // (radioButton3, checked by default in the designer).
             if (radioButton1.Checked)
