@@ -168,7 +168,6 @@ namespace BeldaZa
         {
             try
             {
-                DataObject dataObject = new DataObject();
                 switch (this.dgView1.CurrentCell.ColumnIndex)
                 {
                     case 0:
@@ -335,12 +334,11 @@ namespace BeldaZa
                                                 // number on its next valid code.
                                                 if (this.dgView1.CurrentRow.Cells[0].Value + string.Empty == string.Empty)
                                                 {
-                                                    int row_srno;
                                                     // Post-increment: after loading 12 rows Sheet_SRNo
                                                     // is 13, so this row shows 13 and the counter moves
                                                     // to 14. Numbers taken by rows that were later
                                                     // cleared are not reused.
-                                                    this.dgView1.CurrentRow.Cells[0].Value = (row_srno = this.Sheet_SRNo++).ToString();
+                                                    this.dgView1.CurrentRow.Cells[0].Value = (this.Sheet_SRNo++).ToString();
                                                 }
                                                 this.dgView1.CurrentRow.Cells[1].Value = Emp_EmployeeCode_Data.Rows[0]["empinfo_attendance_id"].ToString();
                                                 this.dgView1.CurrentRow.Cells[2].Value = Emp_EmployeeCode_Data.Rows[0]["empinfo_id"].ToString();

@@ -10,8 +10,6 @@ namespace BeldaZa
     {
         private void dgView1_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            BusinessLayer.DataObject ObjDataObject = new BusinessLayer.DataObject();
-
             try
             {
                 // Column 0 is compared with the text of the boolean true, so only a ticked row

@@ -23,8 +23,6 @@ namespace BeldaZa
             // user gets no message.
             try
             {
-                BusinessLayer.DataObject myDB = new BeldaZa.BusinessLayer.DataObject();
-
                 int M, Y, I;
                 switch (dgView1.CurrentCell.ColumnIndex )
                 {
