@@ -20,7 +20,7 @@ namespace BeldaZa
         {
             
                 Cursor = Cursors.WaitCursor;
-                BeldaZa.BusinessLayer.DataObject N = new BeldaZa.BusinessLayer.DataObject(); 
+                BeldaZa.BusinessLayer.DataObject DO_Obj = new BeldaZa.BusinessLayer.DataObject(); 
 
                 xlApp = new Microsoft.Office.Interop.Excel.Application();
                 xlWorkBook = null;
@@ -55,19 +55,19 @@ namespace BeldaZa
                     // then has a value.
                     if (xlWorkSheet.Cells[i, 2].Value != null)
                     {
-                        N.DO_Emp_EmployeeCode = xlWorkSheet.Cells[i, 2].Value.ToString();
-                        DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByEmpCode(N);
+                        DO_Obj.DO_Emp_EmployeeCode = xlWorkSheet.Cells[i, 2].Value.ToString();
+                        DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByEmpCode(DO_Obj);
                     }
                     else
                     {
-                        N.DO_Emp_Biometrics_ID = xlWorkSheet.Cells[i, 1].Value.ToString();
-                        DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByBioMetricsID(N);
+                        DO_Obj.DO_Emp_Biometrics_ID = xlWorkSheet.Cells[i, 1].Value.ToString();
+                        DT_Emp = BeldaZa.DataLayer.DataProvider.Get_EmployeeInfo_for_AttendancceSheet_ByBioMetricsID(DO_Obj);
                     }
 
-                    string s_bo_no = null;
-                    string s_man_no = null;
-                    string s_time_in = null;
-                    string s_time_out = null;
+                    string s_shift_in = null;
+                    string s_lunch_out = null;
+                    string s_lunch_in = null;
+                    string s_shift_out = null;
 
                     // A row whose employee is not found adds to neither the loaded count nor the
                     // missing count.
@@ -89,35 +89,35 @@ namespace BeldaZa
                                 // cell gives "0".
                                 try
                                 {
-                                    s_bo_no = Convert.ToDouble(xlWorkSheet.Cells[i, 3].Value.ToString()).ToString();
+                                    s_shift_in = Convert.ToDouble(xlWorkSheet.Cells[i, 3].Value.ToString()).ToString();
                                 }
                                 catch
                                 {
-                                    s_bo_no = "0";
+                                    s_shift_in = "0";
                                 }
                                 try
                                 {
-                                    s_man_no = Convert.ToDouble(xlWorkSheet.Cells[i, 4].Value.ToString()).ToString();
+                                    s_lunch_out = Convert.ToDouble(xlWorkSheet.Cells[i, 4].Value.ToString()).ToString();
                                 }
                                 catch
                                 {
-                                    s_man_no = "0";
+                                    s_lunch_out = "0";
                                 }
                                 try
                                 {
-                                    s_time_in = Convert.ToDouble(xlWorkSheet.Cells[i, 5].Value.ToString()).ToString();
+                                    s_lunch_in = Convert.ToDouble(xlWorkSheet.Cells[i, 5].Value.ToString()).ToString();
                                 }
                                 catch
                                 {
-                                    s_time_in = "0";
+                                    s_lunch_in = "0";
                                 }
                                 try
                                 {
-                                    s_time_out = Convert.ToDouble(xlWorkSheet.Cells[i, 6].Value.ToString()).ToString();
+                                    s_shift_out = Convert.ToDouble(xlWorkSheet.Cells[i, 6].Value.ToString()).ToString();
                                 }
                                 catch
                                 {
-                                    s_time_out = "0";
+                                    s_shift_out = "0";
                                 }
 
 
@@ -135,10 +135,10 @@ namespace BeldaZa
                                                     DT_Emp.Rows[0]["department_name"].ToString(),
                                                     DT_Emp.Rows[0]["designation_name"].ToString(),
                                                     "",
-                                                    s_bo_no,
-                                                    s_man_no,
-                                                    s_time_in,
-                                                    s_time_out,
+                                                    s_shift_in,
+                                                    s_lunch_out,
+                                                    s_lunch_in,
+                                                    s_shift_out,
                                                     xlWorkSheet.Cells[i, 7].Value.ToString(),
                                                     "",
                                                     SoftHR_MDIParent.SA_Employee_Attendance_01,

@@ -43,7 +43,7 @@ namespace BeldaZa
                 // Serial numbers restart at 1 on each load. Rows added by hand continue from the
                 // value the loop leaves behind.
                 this.Sheet_SRNo = 1;
-                string text = "";
+                string attendanceText = "";
                 DO_Obj.DO_Attendance_salary = "1";
                 DO_Obj.DO_Date11 = this.dtPicker1.Value;
                 // The shift is sent as the combo's index, so no selection sends "-1".
@@ -58,19 +58,19 @@ namespace BeldaZa
                     // values. When column 17 is next validated, such a row gets 1.0 day.
                     switch (Convert.ToInt32(dataRow["attnds_attendance"].ToString()))
                     {
-                        case 0: text = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
-                        case 1: text = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
-                        case 2: text = SoftHR_MDIParent.SA_Employee_Attendance_02; break;
-                        case 3: text = SoftHR_MDIParent.SA_Employee_Attendance_03; break;
-                        case 4: text = SoftHR_MDIParent.SA_Employee_Attendance_04; break;
-                        case 5: text = SoftHR_MDIParent.SA_Employee_Attendance_05; break;
-                        case 6: text = SoftHR_MDIParent.SA_Employee_Attendance_06; break;
-                        case 7: text = SoftHR_MDIParent.SA_Employee_Attendance_07; break;
-                        case 8: text = SoftHR_MDIParent.SA_Employee_Attendance_08; break;
-                        case 9: text = SoftHR_MDIParent.SA_Employee_Attendance_09; break;
-                        case 10: text = SoftHR_MDIParent.SA_Employee_Attendance_10; break;
-                        case 11: text = SoftHR_MDIParent.SA_Employee_Attendance_11; break;
-                        default: text = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
+                        case 0: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
+                        case 1: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
+                        case 2: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_02; break;
+                        case 3: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_03; break;
+                        case 4: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_04; break;
+                        case 5: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_05; break;
+                        case 6: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_06; break;
+                        case 7: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_07; break;
+                        case 8: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_08; break;
+                        case 9: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_09; break;
+                        case 10: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_10; break;
+                        case 11: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_11; break;
+                        default: attendanceText = SoftHR_MDIParent.SA_Employee_Attendance_01; break;
                     }
                     
                     // The array order must match the grid's column order: index 0 is the serial
@@ -96,7 +96,7 @@ namespace BeldaZa
                         /*14*/ dataRow["attnds_shift_out"].ToString(),
                         /*15*/ Convert.ToDouble(dataRow["attnds_wrk_hours"].ToString()).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit),//wrk_hours
                         /*16*/ "",//ot_hours
-                        /*17*/ text,//att
+                        /*17*/ attendanceText,//att
                         /*18*/ Convert.ToDouble(dataRow["attnds_workday"].ToString()).ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit),//workday
                                                                                                                 /*19*/ Convert.ToDateTime(dataRow["empinfo_dojoining"].ToString()).ToString(SoftHR_MDIParent.SA_Date_Format),
                         /*20*/ Convert.ToDateTime(dataRow["empinfo_dob"].ToString()).ToString(SoftHR_MDIParent.SA_Date_Format),
