@@ -939,7 +939,7 @@ namespace BeldaZa
         private void Load_EmployeeInfo()
         {
             this.Cursor = Cursors.WaitCursor;
-            int bnoi = 1;
+            int serialNo = 1;
             this.dgView1.Rows.Clear();
             // The combo lists are cleared and refilled only on the first load or after a refresh.
             // On every other reload they keep their items, so the value chosen as a filter does
@@ -1009,9 +1009,9 @@ namespace BeldaZa
                     }
                     // Arguments must stay in the same order as the columns added in PerLoad_Info:
                     // 106 values, one per column. Other methods read cells by index, so inserting
-                    // or removing a value shifts every later column. bnoi is the first argument,
+                    // or removing a value shifts every later column. serialNo is the first argument,
                     // and the serial advances only after the row is added.
-                    this.dgView1.Rows.Add(bnoi,
+                    this.dgView1.Rows.Add(serialNo,
                                           dr["empinfo_id"].ToString(),
                                           dr["emptype_name"].ToString(),
                                           dr["empinfo_empcode"].ToString(),
@@ -1118,7 +1118,7 @@ namespace BeldaZa
                                           dr["empinfo_last_qualification"].ToString(),
                                           dr["login_name"].ToString()
                                           );
-                    bnoi++;
+                    serialNo++;
                 }
                 catch (Exception ex)
                 {
@@ -1241,7 +1241,7 @@ namespace BeldaZa
         /// </summary>
         private void dgView1_DoubleClick(object sender, EventArgs e)
         {
-            SoftHR_MDIParent bru = this.MdiParent as SoftHR_MDIParent;
+            SoftHR_MDIParent parent = this.MdiParent as SoftHR_MDIParent;
             {
                 int rowindex;
                 // With no row listed there is no current row, and nothing opens.
@@ -1253,14 +1253,14 @@ namespace BeldaZa
                     if ((ModifierKeys & Keys.Alt) == Keys.Alt)
                     {
                         employee_info_Mod FI = new employee_info_Mod();
-                        FI.MdiParent = bru;
+                        FI.MdiParent = parent;
                         FI.ntBox1.Text = dgView1.Rows[rowindex].Cells[3].Value.ToString();
                         FI.Show();
                     }
                     else
                     {
                         employee_info_Show FI = new employee_info_Show();
-                        FI.MdiParent = bru;
+                        FI.MdiParent = parent;
                         FI.ntBox1.Text = dgView1.Rows[rowindex].Cells[3].Value.ToString();
                         FI.Show();
                     }
