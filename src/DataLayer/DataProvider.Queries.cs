@@ -19,7 +19,7 @@ namespace BeldaZa.DataLayer
         public static DataSet Get_LabWel_YearlyReturn_Details(DataObject OBJ)
         {
             string SORT_FLD = "";
-            string DO_STR = "";
+            string WHERE_STR = "";
             string FLD_STR = "";
             // IntegerValue1 picks the sort column: 0 worker id, 1 code, 2 name, 3 joining date, 4
             // birth date. Any other value falls back to the worker-id order.
@@ -36,7 +36,7 @@ namespace BeldaZa.DataLayer
             // A null or empty employee type adds no WHERE clause, so every employee is listed.
             if (!string.IsNullOrEmpty(OBJ.DO_Emp_EmpType))
             {
-                DO_STR = " WHERE employee_Info.empinfo_emptype = '" + SQL_Text(OBJ.DO_Emp_EmpType) + "' ";
+                WHERE_STR = " WHERE employee_Info.empinfo_emptype = '" + SQL_Text(OBJ.DO_Emp_EmpType) + "' ";
             }
 
             // When IntegerValue2 is 1, WORKADH_ID carries the labour-welfare worker id. Otherwise
@@ -98,7 +98,7 @@ namespace BeldaZa.DataLayer
 
                " (select sum(salary_sheet_info.ssi_payable_lwsalary) from salary_sheet_info where (salary_sheet_info.ssi_empinfo_id = employee_Info.empinfo_id) AND (year(salary_sheet_info.ssi_insheet_month) = '" + SQL_Text(OBJ.CheckBoxValue1) + "')) as TOT_VALUE " +
 
-               " FROM employee_Info " + DO_STR +
+               " FROM employee_Info " + WHERE_STR +
 
                " GROUP BY employee_Info.empinfo_id, employee_Info.empinfo_empcode, employee_Info.empinfo_emptype, " +
                " employee_Info.empinfo_empname, employee_Info.empinfo_surname, employee_Info.empinfo_sonof, " +

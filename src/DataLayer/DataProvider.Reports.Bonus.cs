@@ -14,7 +14,7 @@ namespace BeldaZa.DataLayer
         /// </summary>
         public static DataSet Get_BonusDetailsRegister_ChBx1(BusinessLayer.DataObject OBJ)
         {
-            string binaxy_strordr = "";
+            string orderByClause = "";
             string empTypeCondition = "";
             string bonusModeSubquery = "";
             string whereClause = "";
@@ -24,19 +24,19 @@ namespace BeldaZa.DataLayer
             switch (OBJ.IntegerValue1)
             {
                 case 0: // EMPLOYEE CODE
-                    binaxy_strordr = "ORDER BY employee_Info.empinfo_empcode";
+                    orderByClause = "ORDER BY employee_Info.empinfo_empcode";
                     break;
                 case 1: // EMPLOYEE NAME
-                    binaxy_strordr = "ORDER BY employee_Info.empinfo_empname";
+                    orderByClause = "ORDER BY employee_Info.empinfo_empname";
                     break;
                 case 2: // JOINING RANK
-                    binaxy_strordr = "ORDER BY employee_Info.empinfo_rank";
+                    orderByClause = "ORDER BY employee_Info.empinfo_rank";
                     break;
                 case 3: // JOINING DATE
-                    binaxy_strordr = "ORDER BY employee_Info.empinfo_dojoining";
+                    orderByClause = "ORDER BY employee_Info.empinfo_dojoining";
                     break;
                 default:
-                    binaxy_strordr = "ORDER BY employee_Info.empinfo_empcode";
+                    orderByClause = "ORDER BY employee_Info.empinfo_empcode";
                     break;
             }
 
@@ -260,7 +260,7 @@ namespace BeldaZa.DataLayer
                 " AS BONUS_PAYABLE_DATE " +
 
                 " FROM employee_Info " +
-                "" + whereClause + binaxy_strordr);
+                "" + whereClause + orderByClause);
 
         }
     }
