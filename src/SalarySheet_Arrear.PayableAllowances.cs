@@ -33,7 +33,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[76].Value = "0.00";
@@ -70,7 +70,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[77].Value = "0.00";
@@ -107,7 +107,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[78].Value = "0.00";
@@ -144,7 +144,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[79].Value = "0.00";
@@ -181,7 +181,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[80].Value = "0.00";
@@ -218,7 +218,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[81].Value = "0.00";
@@ -255,7 +255,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[82].Value = "0.00";
@@ -292,7 +292,7 @@ namespace BeldaZa
             {
                 if (ebasic > 0)
                 {
-                    dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[83].Value = "0.00";

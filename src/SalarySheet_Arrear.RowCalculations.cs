@@ -231,7 +231,7 @@ namespace BeldaZa
             // DaysInMonth accounts for leap years: February 2024 gives 29 and February 2023 gives
             // 28. This call sits outside any try, so a bad month or year cell throws to the
             // caller.
-            int _daysinmonth = System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString()));
+            int _daysinmonth = System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString()));
             // A total equal to the month's length is accepted. Only a total that exceeds it resets
             // all six inputs and cell 63 to 0.0.
             if (_colvalue > _daysinmonth)
@@ -258,52 +258,52 @@ namespace BeldaZa
         /// The month name is matched exactly and is case-sensitive, so "january" or "Jan" returns
         /// 0.
         /// </summary>
-        static int Get_DayOfMonth(string MonthName)
+        static int Get_MonthNumber(string MonthName)
         {
-            int _dayofmonth = 0;
+            int _monthnumber = 0;
             switch (MonthName)
             {
                 case "January":
-                    _dayofmonth = 1;
+                    _monthnumber = 1;
                     break;
                 case "February":
-                    _dayofmonth = 2;
+                    _monthnumber = 2;
                     break;
                 case "March":
-                    _dayofmonth = 3;
+                    _monthnumber = 3;
                     break;
                 case "April":
-                    _dayofmonth = 4;
+                    _monthnumber = 4;
                     break;
                 case "May":
-                    _dayofmonth = 5;
+                    _monthnumber = 5;
                     break;
                 case "June":
-                    _dayofmonth = 6;
+                    _monthnumber = 6;
                     break;
                 case "July":
-                    _dayofmonth = 7;
+                    _monthnumber = 7;
                     break;
                 case "August":
-                    _dayofmonth = 8;
+                    _monthnumber = 8;
                     break;
                 case "September":
-                    _dayofmonth = 9;
+                    _monthnumber = 9;
                     break;
                 case "October":
-                    _dayofmonth = 10;
+                    _monthnumber = 10;
                     break;
                 case "November":
-                    _dayofmonth = 11;
+                    _monthnumber = 11;
                     break;
                 case "December":
-                    _dayofmonth = 12;
+                    _monthnumber = 12;
                     break;
                 default:
-                    _dayofmonth = 0;
+                    _monthnumber = 0;
                     break;
             }
-            return _dayofmonth;
+            return _monthnumber;
         }
 
 
@@ -318,7 +318,7 @@ namespace BeldaZa
                     // payable days. For example, 30000 / 31 × 20 = 19354.838..., which rounds away
                     // from zero to 19354.84 at two places. Payable days of zero or less give 0.00.
                     dgView1.CurrentRow.Cells[70].Value = Math.Round(((Convert.ToDouble(dgView1.CurrentRow.Cells[22].Value)
-                        / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString()))
+                        / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString()))
                         ) * Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value))
                         , SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
@@ -328,7 +328,7 @@ namespace BeldaZa
             catch
             {
                 // Any failure in parsing or in the month lookup leaves 0.00 here instead of
-                // throwing. An unknown month name makes Get_DayOfMonth return 0, and DaysInMonth
+                // throwing. An unknown month name makes Get_MonthNumber return 0, and DaysInMonth
                 // throws for that.
                 dgView1.CurrentRow.Cells[70].Value = "0.00";
             }
@@ -368,7 +368,7 @@ namespace BeldaZa
                         // A fixed DA is prorated by days. For example, 3100 / 31 × 20 = 2000. The
                         // rate takes priority: a fixed amount is only used when the rate is zero
                         // or less.
-                        _daamt = _dafixed / System.DateTime.DaysInMonth((Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value)), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString()))
+                        _daamt = _dafixed / System.DateTime.DaysInMonth((Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value)), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString()))
                             * _payabledays;
                         if (_dalimit > 0)
                         {
@@ -426,7 +426,7 @@ namespace BeldaZa
                 else
                 {
                     if (_payabledays > 0)
-                        dgView1.CurrentRow.Cells[72].Value = Math.Round(_hrarate / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                        dgView1.CurrentRow.Cells[72].Value = Math.Round(_hrarate / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                     else
                         dgView1.CurrentRow.Cells[72].Value = "0.00";
                 }
@@ -451,7 +451,7 @@ namespace BeldaZa
             else
             {
                 if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[73].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[73].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[73].Value = "0.00";
             }
@@ -474,7 +474,7 @@ namespace BeldaZa
             else
             {
                 if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[74].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[74].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[74].Value = "0.00";
             }
@@ -496,7 +496,7 @@ namespace BeldaZa
             else
             {
                 if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[75].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_DayOfMonth(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[75].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[75].Value = "0.00";
             }

@@ -226,7 +226,7 @@ namespace BeldaZa
                         // to two digits) and cell 4 (year). For example, July in cell 3 gives
                         // "25/07/" followed by the year. A non-integer year throws, and the row is
                         // counted in J.
-                        DO_NewSave_SSA.DO_SSA_For_Month = "25/" + Get_DayOfMonth(RowSSA.Cells[3].Value.ToString()).ToString("00") +
+                        DO_NewSave_SSA.DO_SSA_For_Month = "25/" + Get_MonthNumber(RowSSA.Cells[3].Value.ToString()).ToString("00") +
                             "/" + System.Convert.ToInt32(RowSSA.Cells[4].Value.ToString()).ToString();
 
                         // Every newly saved row is stored with used status "0".
