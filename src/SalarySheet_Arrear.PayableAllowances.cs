@@ -6,34 +6,34 @@ namespace BeldaZa
     {
         void dgView1_CellEnter_76_payable_teaamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[36].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[36].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[37].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[37].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[76].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[76].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[76].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[76].Value = "0.00";
@@ -43,34 +43,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_77_payable_washingamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[38].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[38].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[39].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[39].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[77].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[77].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[77].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[77].Value = "0.00";
@@ -80,34 +80,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_78_payable_specialamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[40].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[40].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[41].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[41].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[78].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[78].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[78].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[78].Value = "0.00";
@@ -117,34 +117,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_79_payable_nightamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[42].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[42].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[43].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[43].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[79].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[79].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[79].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[79].Value = "0.00";
@@ -154,34 +154,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_80_payable_phoneamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[44].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[44].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[45].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[45].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[80].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[80].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[80].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[80].Value = "0.00";
@@ -191,34 +191,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_81_payable_milkamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[46].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[46].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[47].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[47].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[81].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[81].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[81].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[81].Value = "0.00";
@@ -228,34 +228,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_82_payable_choiceamt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[48].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[48].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[49].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[49].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[82].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[82].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[82].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[82].Value = "0.00";
@@ -265,34 +265,34 @@ namespace BeldaZa
 
         void dgView1_CellEnter_83_payable_otheramt()
         {
-            double ebasic = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
-            double payyes = 0;
-            double payamt = 0;
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _amt = 0;
+            double _amt_cutby = 0;
             try
             {
-                payyes = Convert.ToDouble(dgView1.CurrentRow.Cells[50].Value);
+                _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[50].Value);
             }
             catch
             {
-                payyes = 0;
+                _amt = 0;
             }
             try
             {
-                payamt = Convert.ToDouble(dgView1.CurrentRow.Cells[51].Value);
+                _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[51].Value);
             }
             catch
             {
-                payamt = 0;
+                _amt_cutby = 0;
             }
-            if (payamt > 0)
+            if (_amt_cutby > 0)
             {
-                dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                dgView1.CurrentRow.Cells[83].Value = Math.Round(_amt, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
             }
             else
             {
-                if (ebasic > 0)
+                if (_payabledays > 0)
                 {
-                    dgView1.CurrentRow.Cells[83].Value = Math.Round(payyes / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * ebasic, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                    dgView1.CurrentRow.Cells[83].Value = Math.Round(_amt / DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 }
                 else
                     dgView1.CurrentRow.Cells[83].Value = "0.00";

@@ -207,25 +207,25 @@ namespace BeldaZa
 
         void DayCalculate()
         {
-            double _colvalue = 0;
+            double _payabledays = 0;
             // Each of the six day columns is added on its own, so a blank or non-numeric cell
             // counts as 0 and does not stop the rest. For example, 20 + 5 + 3 + 2 + 1 + 0 = 31.
-            try { _colvalue = Convert.ToDouble(dgView1.CurrentRow.Cells[57].Value); }
+            try { _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[57].Value); }
             catch { }
 
-            try { _colvalue = _colvalue + Convert.ToDouble(dgView1.CurrentRow.Cells[58].Value); }
+            try { _payabledays = _payabledays + Convert.ToDouble(dgView1.CurrentRow.Cells[58].Value); }
             catch { }
 
-            try { _colvalue = _colvalue + Convert.ToDouble(dgView1.CurrentRow.Cells[59].Value); }
+            try { _payabledays = _payabledays + Convert.ToDouble(dgView1.CurrentRow.Cells[59].Value); }
             catch { }
 
-            try { _colvalue = _colvalue + Convert.ToDouble(dgView1.CurrentRow.Cells[60].Value); }
+            try { _payabledays = _payabledays + Convert.ToDouble(dgView1.CurrentRow.Cells[60].Value); }
             catch { }
 
-            try { _colvalue = _colvalue + Convert.ToDouble(dgView1.CurrentRow.Cells[61].Value); }
+            try { _payabledays = _payabledays + Convert.ToDouble(dgView1.CurrentRow.Cells[61].Value); }
             catch { }
 
-            try { _colvalue = _colvalue + Convert.ToDouble(dgView1.CurrentRow.Cells[62].Value); }
+            try { _payabledays = _payabledays + Convert.ToDouble(dgView1.CurrentRow.Cells[62].Value); }
             catch { }
 
             // DaysInMonth accounts for leap years: February 2024 gives 29 and February 2023 gives
@@ -234,10 +234,10 @@ namespace BeldaZa
             int _daysinmonth = System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString()));
             // A total equal to the month's length is accepted. Only a total that exceeds it resets
             // all six inputs and cell 63 to 0.0.
-            if (_colvalue > _daysinmonth)
+            if (_payabledays > _daysinmonth)
             {
 
-                MessageBox.Show("Please check your Day (" + _colvalue.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit) + ", this is more than Month's Day (" + _daysinmonth.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit) + "). \nSo Please Re-Enter Days.");
+                MessageBox.Show("Please check your Day (" + _payabledays.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit) + ", this is more than Month's Day (" + _daysinmonth.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit) + "). \nSo Please Re-Enter Days.");
                 dgView1.CurrentRow.Cells[57].Value = "0.0";
                 dgView1.CurrentRow.Cells[58].Value = "0.0";
                 dgView1.CurrentRow.Cells[59].Value = "0.0";
@@ -250,7 +250,7 @@ namespace BeldaZa
             else
             {
                 // Cell 63 holds the payable days that every prorating method below reads.
-                dgView1.CurrentRow.Cells[63].Value = _colvalue.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit);
+                dgView1.CurrentRow.Cells[63].Value = _payabledays.ToString(SoftHR_MDIParent.SA_StringRoundof_1Digit);
             }
         }
 
@@ -440,7 +440,7 @@ namespace BeldaZa
             // Cell 31 acts as a flag. When it is positive, the full allowance is paid; otherwise
             // the allowance is prorated by payable days. A blank amount or flag counts as 0, but a
             // blank cell 63 throws here.
-            double _colvalue = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
             double _amt = 0;            double _amt_cutby = 0;
             try { _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[30].Value); } catch { _amt = 0; }
             try { _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[31].Value); } catch { _amt_cutby = 0; }
@@ -450,8 +450,8 @@ namespace BeldaZa
             }
             else
             {
-                if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[73].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                if (_payabledays > 0)
+                    dgView1.CurrentRow.Cells[73].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[73].Value = "0.00";
             }
@@ -463,7 +463,7 @@ namespace BeldaZa
         {
             // This follows the same full-or-prorated rule as the conveyance allowance, using cells
             // 32 and 33.
-            double _colvalue = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
             double _amt = 0; double _amt_cutby = 0;
             try { _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[32].Value); } catch { _amt = 0; }
             try { _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[33].Value); } catch { _amt_cutby = 0; }
@@ -473,8 +473,8 @@ namespace BeldaZa
             }
             else
             {
-                if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[74].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                if (_payabledays > 0)
+                    dgView1.CurrentRow.Cells[74].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[74].Value = "0.00";
             }
@@ -485,7 +485,7 @@ namespace BeldaZa
         private void dgView1_CellEnter_75_payable_maintamt()
         {
             // This follows the same full-or-prorated rule, using cells 34 and 35.
-            double _colvalue = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
+            double _payabledays = Convert.ToDouble(dgView1.CurrentRow.Cells[63].Value);
             double _amt = 0; double _amt_cutby = 0;
             try { _amt = Convert.ToDouble(dgView1.CurrentRow.Cells[34].Value); } catch { _amt = 0; }
             try { _amt_cutby = Convert.ToDouble(dgView1.CurrentRow.Cells[35].Value); } catch { _amt_cutby = 0; }
@@ -495,8 +495,8 @@ namespace BeldaZa
             }
             else
             {
-                if (_colvalue > 0)
-                    dgView1.CurrentRow.Cells[75].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _colvalue, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                if (_payabledays > 0)
+                    dgView1.CurrentRow.Cells[75].Value = Math.Round(_amt / System.DateTime.DaysInMonth(Convert.ToInt32(dgView1.CurrentRow.Cells[4].Value), Get_MonthNumber(dgView1.CurrentRow.Cells[3].Value.ToString())) * _payabledays, SoftHR_MDIParent.SA_Company_SalaryRoundoff, MidpointRounding.AwayFromZero).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
                 else
                     dgView1.CurrentRow.Cells[75].Value = "0.00";
             }
