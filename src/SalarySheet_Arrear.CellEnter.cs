@@ -92,25 +92,25 @@ namespace BeldaZa
 
                 //  Total Days 
 
-                double TotalDays = 0, PayDays = 0; ;
-                // Column 57 is shown as it is and is not part of TotalDays.
+                double HolidayDays = 0, FixedDaHra = 0; ;
+                // Column 57 is shown as it is and is not part of HolidayDays.
                 label44.Text = this.dgView1.CurrentRow.Cells[57].Value + string.Empty;
                 try
                 {
                     // Each day column is parsed in its own try, so a blank or non-numeric cell
                     // counts as zero instead of aborting the sum. For example, 26 in column 58 and
                     // 4 in column 59 show as "30.0".
-                    TotalDays = TotalDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[58].Value);
+                    HolidayDays = HolidayDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[58].Value);
                 }
                 catch
                 { }
                 try
                 {
-                    TotalDays = TotalDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[59].Value);
+                    HolidayDays = HolidayDays + Convert.ToDouble(this.dgView1.CurrentRow.Cells[59].Value);
                 }
                 catch
                 { }
-                label50.Text = TotalDays.ToString("0.0");
+                label50.Text = HolidayDays.ToString("0.0");
                 label101.Text = this.dgView1.CurrentRow.Cells[60].Value + string.Empty;
                 label107.Text = this.dgView1.CurrentRow.Cells[61].Value + string.Empty;
                 label57.Text = this.dgView1.CurrentRow.Cells[62].Value + string.Empty;
@@ -127,10 +127,10 @@ namespace BeldaZa
                 else
                 {
                     label52.Text = this.dgView1.CurrentRow.Cells[25].Value + string.Empty;
-                    PayDays = PayDays + Convert.ToDouble(label52.Text);
+                    FixedDaHra = FixedDaHra + Convert.ToDouble(label52.Text);
                 }
                 // This follows the same rule as above: a positive column 26 is shown as a
-                // percentage, otherwise column 28 is shown as an amount and added to PayDays.
+                // percentage, otherwise column 28 is shown as an amount and added to FixedDaHra.
                 if (Convert.ToDouble(this.dgView1.CurrentRow.Cells[26].Value) > 0)
                 {
                     label46.Text = this.dgView1.CurrentRow.Cells[26].Value + string.Empty + " %";
@@ -138,7 +138,7 @@ namespace BeldaZa
                 else
                 {
                     label46.Text = this.dgView1.CurrentRow.Cells[28].Value + string.Empty;
-                    PayDays = PayDays + Convert.ToDouble(label46.Text);
+                    FixedDaHra = FixedDaHra + Convert.ToDouble(label46.Text);
                 }
 
                 label36.Text = this.dgView1.CurrentRow.Cells[30].Value + string.Empty;
@@ -161,8 +161,8 @@ namespace BeldaZa
                 // This total is rebuilt from the label texts rather than from the cells, so those
                 // labels must already hold numeric text. For example, 5000 + 300 + 200 + 100 + 50
                 // + 0 + 1000 gives "6650.00" if the format string is two-decimal. Percent labels
-                // never feed into this sum, because only the amounts added to PayDays are used.
-                label25.Text = (Convert.ToDouble(label103.Text) + PayDays + Convert.ToDouble(label36.Text) + Convert.ToDouble(label30.Text) + Convert.ToDouble(label8.Text) + Convert.ToDouble(label20.Text) + Convert.ToDouble(label23.Text)).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
+                // never feed into this sum, because only the amounts added to FixedDaHra are used.
+                label25.Text = (Convert.ToDouble(label103.Text) + FixedDaHra + Convert.ToDouble(label36.Text) + Convert.ToDouble(label30.Text) + Convert.ToDouble(label8.Text) + Convert.ToDouble(label20.Text) + Convert.ToDouble(label23.Text)).ToString(SoftHR_MDIParent.SA_StringRoundof_2Digit);
 
                 try
                 {
@@ -266,10 +266,10 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // When the same column is re-entered on the same employee (matched by
-                            // the code in column 10), the last stored amount is written back into
+                            // the id in column 10), the last stored amount is written back into
                             // the cell. A different employee or a different column leaves the cell
                             // as it is.
-                            if (LastColumnInd == 22 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 22 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
@@ -283,7 +283,7 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 23.
-                            if (LastColumnInd == 23 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 23 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
@@ -297,7 +297,7 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 24.
-                            if (LastColumnInd == 24 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 24 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
@@ -311,7 +311,7 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 26.
-                            if (LastColumnInd == 26 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 26 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
@@ -325,7 +325,7 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 30.
-                            if (LastColumnInd == 30 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 30 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 
@@ -339,7 +339,7 @@ namespace BeldaZa
                         if (this.dgView1.CurrentRow.Cells[0].Value.ToString() == true.ToString())
                         {
                             // This follows the same restore rule for column 32.
-                            if (LastColumnInd == 32 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpCode)
+                            if (LastColumnInd == 32 && Convert.ToInt32(this.dgView1.CurrentRow.Cells[10].Value) == LastEmpId)
                             {
                                 this.dgView1.CurrentRow.Cells[LastColumnInd].Value = LastAmount;
 

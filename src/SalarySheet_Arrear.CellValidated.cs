@@ -23,7 +23,7 @@ namespace BeldaZa
             // user gets no message.
             try
             {
-                int M, Y, I;
+                int NewEmpCode, OldEmpCode, I;
                 switch (dgView1.CurrentCell.ColumnIndex )
                 {
                     case 0:
@@ -113,43 +113,45 @@ namespace BeldaZa
                                 try
                                 {
 
-                                    // M and Y are reset before parsing, so a failed Convert leaves
-                                    // 0. 0 is the value the checks below treat as "not set".
-                                    M = 0; Y = 0;
+                                    // NewEmpCode and OldEmpCode are reset before parsing, so a
+                                    // failed Convert leaves 0. 0 is the value the checks below treat
+                                    // as "not set".
+                                    NewEmpCode = 0; OldEmpCode = 0;
 
                                     try
                                     {
-                                        // M is the entry typed in column 11. Text that is empty or
-                                        // not a number parses to 0 through the catch.
-                                        M = Convert.ToInt32(dgView1.Rows[dgView1.CurrentRow.Index].Cells[11].Value.ToString());
+                                        // NewEmpCode is the entry typed in column 11. Text that is
+                                        // empty or not a number parses to 0 through the catch.
+                                        NewEmpCode = Convert.ToInt32(dgView1.Rows[dgView1.CurrentRow.Index].Cells[11].Value.ToString());
                                     }
                                     catch
                                     {
-                                        M = 0;
+                                        NewEmpCode = 0;
                                     }
 
                                     try
                                     {
-                                        // Y comes from column 86. The branch below compares it
-                                        // against M, so column 86 holds the value column 11 is
-                                        // checked against.
-                                        Y = Convert.ToInt32(dgView1.Rows[dgView1.CurrentRow.Index].Cells[86].Value.ToString());
+                                        // OldEmpCode comes from column 86. The branch below compares
+                                        // it against NewEmpCode, so column 86 holds the value column
+                                        // 11 is checked against.
+                                        OldEmpCode = Convert.ToInt32(dgView1.Rows[dgView1.CurrentRow.Index].Cells[86].Value.ToString());
                                     }
                                     catch
                                     {
-                                        Y = 0;
+                                        OldEmpCode = 0;
                                     }
 
                                     // Work is done only when the new entry differs from column 86
                                     // or column 86 is 0. If column 11 equals a non-zero column 86,
-                                    // nothing is reloaded. For example, M = 3 and Y = 3 skips the
-                                    // branch, while M = 3 and Y = 0 enters it.
-                                    if (M != Y || Y == 0)
+                                    // nothing is reloaded. For example, NewEmpCode = 3 and
+                                    // OldEmpCode = 3 skips the branch, while NewEmpCode = 3 and
+                                    // OldEmpCode = 0 enters it.
+                                    if (NewEmpCode != OldEmpCode || OldEmpCode == 0)
                                     {
                                         // An unparsable or zero entry warns the user, removes that
                                         // row's marker from the duplicate list, and then clears the
                                         // row with Null_DGV_Rows.
-                                        if (M == 0)
+                                        if (NewEmpCode == 0)
                                         {
                                             MessageBox.Show("Please check Month & Year.", SoftHR_MDIParent.Heading_Message);
 
@@ -196,8 +198,8 @@ namespace BeldaZa
                                             {
                                                 // Loads the row's details for the entry in column
                                                 // 11. This runs on every accepted change, because
-                                                // the M != Y test above decides whether the entry is
-                                                // new.
+                                                // the NewEmpCode != OldEmpCode test above decides whether
+                                                // the entry is new.
                                                 Load_NewEmployeeDetails(dgView1.CurrentRow.Cells[11].Value.ToString());                                            
                                             }
                                         }

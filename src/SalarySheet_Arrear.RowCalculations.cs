@@ -32,13 +32,13 @@ namespace BeldaZa
             {
                 LastColumnInd = dgView1.CurrentCell.ColumnIndex;
                 // This keeps the value and column of the cell being left, for comparison after an
-                // edit. A null cell value throws, and the catch then clears only LastEmpCode.
+                // edit. A null cell value throws, and the catch then clears only LastEmpId.
                 LastAmount = dgView1.CurrentRow.Cells[LastColumnInd].Value.ToString();
-                LastEmpCode = Convert.ToInt32(dgView1.CurrentRow.Cells[10].Value.ToString());
+                LastEmpId = Convert.ToInt32(dgView1.CurrentRow.Cells[10].Value.ToString());
             }
             catch
             {
-                LastEmpCode = 0;
+                LastEmpId = 0;
             }
         }
 

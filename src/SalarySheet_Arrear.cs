@@ -8,7 +8,7 @@ namespace BeldaZa
     {
         private System.ComponentModel.IContainer components = null;
         System.Windows.Forms.ListBox Check_EmpCode_Month_Doubling = new System.Windows.Forms.ListBox();
-        int LastEmpCode = 0;
+        int LastEmpId = 0;
         String LastAmount = "";
         int LastColumnInd = 0;
 
