@@ -8,8 +8,8 @@ using DataObject = BeldaZa.BusinessLayer.DataObject;
 namespace BeldaZa.Tests
 {
     /// <summary>
-    /// The data layer's calls that no screen of the first commit makes (jobs 13 to 16), on a fresh
-    /// database, and the rules they rest on.
+    /// The data layer's calls that no screen makes, on a fresh database, and the rules they rest
+    /// on.
     /// </summary>
     public class DataLayerTests
     {
@@ -37,7 +37,6 @@ namespace BeldaZa.Tests
             return new DataObject { DO_Company_FileNo = fileNo, DO_Company_Status = status, DO_Company_Name = name };
         }
 
-        // Job 13
         [Fact]
         public void Company_is_saved_in_both_files_found_in_the_master_list_and_updated_by_file_number()
         {
@@ -109,7 +108,6 @@ namespace BeldaZa.Tests
             Assert.Equal(found, DataProvider.Get_CompanyInfo_from_FileNo(new DataObject { DO_Company_FileNo = fileNo }).Tables[0].Rows.Count);
         }
 
-        // Job 14
         [Fact]
         public void Masters_users_and_log_times_are_saved_and_designations_listed_with_department_and_user()
         {
@@ -139,7 +137,6 @@ namespace BeldaZa.Tests
                 Rows(DataProvider.Get_All_Designation_Info(new DataObject()), "designation_code", "designation_name", "designation_udeptt", "department_name", "designation_grade", "login_name"));
         }
 
-        // Job 15
         [Fact]
         public void An_employees_qualification_experience_family_and_KYC_lists_come_in_serial_order_with_the_user()
         {
@@ -163,7 +160,7 @@ namespace BeldaZa.Tests
             }
         }
 
-        // Job 16: two employees, their masters and salary sheets
+        // Two employees, their masters and salary sheets.
         private static void Seed_Registers()
         {
             TestDataBase.New();
