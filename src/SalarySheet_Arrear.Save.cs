@@ -16,8 +16,8 @@ namespace BeldaZa
         /// <summary>
         /// Saves the arrear sheet for the month in dtPicker1. The first pass rounds and totals each
         /// selected row, and the second pass queues one DELETE for the month and then one INSERT
-        /// per qualifying row. Nothing reaches the database until the user confirms and line 713
-        /// runs the whole batch.
+        /// per qualifying row. Nothing reaches the database until the user confirms and
+        /// Complete_Entry_Execute_with_StringReturn runs the whole batch.
         /// </summary>
         private void btn_add_Click(object sender, EventArgs e)
         {
@@ -50,7 +50,7 @@ namespace BeldaZa
                             catch
                             {
                                 // A blank or non-numeric amount becomes "0.00". This lets the sum
-                                // at line 151 parse every cell instead of throwing and dropping
+                                // into cell 84 parse every cell instead of throwing and dropping
                                 // the whole row.
                                 RowSSA.Cells[70].Value = "0.00";
                             }
@@ -194,7 +194,7 @@ namespace BeldaZa
             }
 
             // The DELETE is queued before any INSERT so that the batch replaces the month's stored
-            // rows instead of adding to them. Both this key and DO_SSA_Use_Month at line 193 pin
+            // rows instead of adding to them. Both this key and DO_SSA_Use_Month above pin
             // the day to 25 and take month and year from dtPicker1, so the DELETE matches exactly
             // the value the inserts store.
             DO_NewSave_SSA.StringQueries1.Add("DELETE FROM salary_sheet_arrear " +
@@ -204,7 +204,7 @@ namespace BeldaZa
             // K supplies serial numbers for rows whose cell 104 is empty. It starts at 1.
             int K = 1;
 
-            // Second pass: build one INSERT for each row that passes the check at line 188, and
+            // Second pass: build one INSERT for each row that passes the first pass's check, and
             // count every other row in J.
             foreach (DataGridViewRow RowSSA in dgView1.Rows)
             {
@@ -249,7 +249,7 @@ namespace BeldaZa
                         }
 
                         // Cells 10 and 22 to 51 are read without a guard. A null cell throws here,
-                        // before the INSERT is added at line 610, so the row is counted in J and
+                        // before the INSERT is added below, so the row is counted in J and
                         // leaves nothing behind in the batch.
                         DO_NewSave_SSA.DO_SSA_Empinfo_ID = RowSSA.Cells[10].Value.ToString();
 
@@ -359,7 +359,8 @@ namespace BeldaZa
 
                         // The payable amounts re-read cells 70 to 84. These cells were already
                         // rounded and filled with "0.00" in the first pass, so for rows that
-                        // passed there, these catches are reached only by rows skipped at line 35.
+                        // passed there, these catches are reached only by rows the first pass
+                        // skipped.
                         try
                         {
                             DO_NewSave_SSA.DO_SSA_Payable_BasicSalary =
@@ -489,8 +490,8 @@ namespace BeldaZa
                             DO_NewSave_SSA.DO_SSA_Payable_OtherAmt = "0";
                         }
 
-                        // The stored total is cell 84, the sum formed at line 151, and not a new
-                        // sum of the fields above.
+                        // The stored total is cell 84, the sum formed in the first pass, and not a
+                        // new sum of the fields above.
                         try
                         {
                             DO_NewSave_SSA.DO_SSA_Payable_TotalAmt =
@@ -503,7 +504,7 @@ namespace BeldaZa
 
 
                         // The OLD_ values come from cells 87 to 103 and fill the ssa_old_ columns
-                        // in the same order as the column list at line 610.
+                        // in the same order as the INSERT's column list below.
                         try
                         {
                             DO_NewSave_SSA.DO_SSA_OLD_BasicSalary =
